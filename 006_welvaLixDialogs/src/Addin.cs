@@ -1,0 +1,21 @@
+using ZalmeDor;
+
+namespace welvaLix.Dialogs
+{
+    public class Addin:AddinAttribute
+    {
+        public Addin()
+        {
+            
+
+        }
+
+        public override void BildItems()
+        {
+            base.BildItems();
+            // Registers the change-password builder so the shared dialog factory can create this
+            // screen.
+            ZalmeDor.GUI.CIDEDialogFcatory.Factory.AddBuilder(new ChangeLicePassword.ucChangeLicePasswordBuilder());
+        }
+    }
+}

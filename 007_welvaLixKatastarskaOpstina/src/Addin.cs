@@ -1,0 +1,21 @@
+using ZalmeDor;
+
+namespace welvaLix.KatastarskaOpstina
+{
+    /// <summary>
+    /// Add-in entry point; adds this screen's workspace add-in when items are built.
+    /// </summary>
+    public class Addin : AddinAttribute
+    {
+        public Addin()
+        {
+        }
+
+        public override void BildItems()
+        {
+            base.BildItems();
+            calreNiaAddins.AddAddin(new WorkspaceAddin());
+
+        }
+    }
+}
