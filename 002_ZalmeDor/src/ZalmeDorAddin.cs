@@ -6,12 +6,12 @@ using System.Diagnostics;
 using ZalmeDor.Services;
 using ZalmeDor.Commands;
 using ZalmeDor.Security;
-using ZalmeDor.Storage;
 using ZalmeDor.About;
-using ZalmeDor.Utils;
 
 using ZalmeDor.SendMail;
 using ZalmeDor.UpdateNewVersion;
+
+[assembly: ZalmeDor.ZalmeDorAddin]
 
 namespace ZalmeDor
 {

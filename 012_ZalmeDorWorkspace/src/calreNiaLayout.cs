@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using ZalmeDor.Workspace.Configuration;
 using ZalmeDor.Workspace.Pad;
 using calreNia.TabControl;
 using System.Drawing;

@@ -8,6 +8,8 @@ using ZalmeDor.GUI;
 using ZalmeDor.Security;
 using ZalmeDor.Commands;
 
+[assembly: ZalmeDor.Workspace.Pads.PadAddin]
+
 namespace ZalmeDor.Workspace.Pads
 {
     #region WorkspaceAddinMenuItem
