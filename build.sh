@@ -18,7 +18,8 @@ if [ "${1:-}" = "--install" ]; then
 fi
 
 dotnet build welvaLix.slnx -nologo -v quiet -clp:ErrorsOnly
-# Windows' user32 stand-in, for the program and for the tests.
+# Windows' user32 and advapi32 stand-ins, for the program and for the tests.
 mkdir -p bin/tests
 gcc -shared -fPIC -O2 -o bin/libuser32.so stubs/user32/user32.c -lX11
-cp bin/libuser32.so bin/tests/
+gcc -shared -fPIC -O2 -o bin/libadvapi32.so stubs/advapi32/advapi32.c -lcrypt
+cp bin/libuser32.so bin/libadvapi32.so bin/tests/

@@ -10,4 +10,5 @@ if [ -z "${DISPLAY:-}" ]; then
     sleep 1
 fi
 export MONO_IOMAP=all
+export PATH="$PWD/stubs/calc:$PATH"
 exec mono bin/ZalmeDorWorkspace.exe "$@"

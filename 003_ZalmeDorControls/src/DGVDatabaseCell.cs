@@ -92,7 +92,9 @@ namespace ZalmeDor.Controls
                     // The key is passed as text, so a key of 5 and a key of "5" look up the same
                     // row.
                     m_FormatedValue = provider.GetValue(TableName, ValueColumn, DataColumn, value.ToString());
-                    return m_FormatedValue.ToString();
+                    // No matching row gives null; the cell then shows its raw value.
+                    if (m_FormatedValue != null)
+                        return m_FormatedValue.ToString();
                 }
             }
             else if (m_FormatedValue != null)

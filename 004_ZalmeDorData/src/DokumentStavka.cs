@@ -1,5 +1,4 @@
 using ZalmeDor.DataBinding ;
-using ZalmeDor.Core;
 using System.Windows.Forms;
 
 namespace ZalmeDor.Data

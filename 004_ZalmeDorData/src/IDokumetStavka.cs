@@ -1,6 +1,5 @@
 using System;
 using ZalmeDor.DataBinding ;
-using ZalmeDor.Core;
 using System.Windows.Forms;
 
 namespace ZalmeDor.Data
