@@ -9,6 +9,14 @@ if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=:94
     sleep 1
 fi
+# The SQL Server stand-in, on the port the program's connection string names; it creates the
+# database from bin/Database/*.sql when data/welvaLix.db is absent.
+mkdir -p data
+mono bin/stubs/SqlServerStandIn.exe --config bin/ZalmeDorWorkspace.exe.config --db data/welvaLix.db --sql bin/Database > data/sqlserver.log 2>&1 &
+SQLSERVER=$!
+trap 'kill $SQLSERVER 2>/dev/null || true' EXIT
+for i in $(seq 1 100); do grep -q "^listening" data/sqlserver.log && break; sleep 0.2; done
+
 export MONO_IOMAP=all
 export PATH="$PWD/stubs/calc:$PATH"
-exec mono bin/ZalmeDorWorkspace.exe "$@"
+mono bin/ZalmeDorWorkspace.exe "$@"

@@ -1,16 +1,21 @@
 using System;
 using System.Configuration;
+using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using welvaLix.Data;
+using welvaLix.DatabaseProviders;
+using ZalmeDor.Global;
 using ZalmeDor.GUI;
 using ZalmeDor.Services;
 
 namespace ZalmeDor.Workspace
 {
     /// <summary>
-    /// The start: the main window, the menu service, then the addins that the "Addins" setting
-    /// lists, in that order.
+    /// The start: the database connection, the main window, the menu service, then the addins
+    /// that the "Addins" setting lists, in that order. The person that the "Lice" setting names
+    /// is logged in as soon as the data providers are there, before the pads are built.
     /// </summary>
     public static class Program
     {
@@ -18,6 +23,12 @@ namespace ZalmeDor.Workspace
         public static void Main()
         {
             Application.EnableVisualStyles();
+
+            string connectionString = ConfigurationManager.AppSettings["ConnectionString"];
+            SqlConnection connection = new SqlConnection(connectionString);
+            connection.Open();
+            BaseGlobal.Global["Connection"] = connection;
+            BaseGlobal.Global["ConnectionString"] = connectionString;
 
             MenuService menuService = new MenuService();
             frmWorkspace workspace = new frmWorkspace(menuService.MenuStrip);
@@ -41,7 +52,23 @@ namespace ZalmeDor.Workspace
                 Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name.Trim() + ".dll"));
                 foreach (AddinAttribute addin in assembly.GetCustomAttributes(typeof(AddinAttribute), false))
                     addin.BildItems();
+                if (BaseGlobal.Global["Lice"] == null && oXDBProviderManager.DBProviders != null)
+                    Login(ConfigurationManager.AppSettings["Lice"]);
             }
+        }
+
+        /// <summary>
+        /// Puts the named person under "Lice"; a person that does not exist ends the start.
+        /// </summary>
+        private static void Login(string name)
+        {
+            CLice lice = oXDBProviderManager.DBProviders.GetProvider<IDBLice>().GetLice(name);
+            if (lice == null)
+            {
+                MessageBox.Show("Лицето \"" + name + "\" не постои.", "welvaLix");
+                Environment.Exit(1);
+            }
+            BaseGlobal.Global["Lice"] = lice;
         }
     }
 }

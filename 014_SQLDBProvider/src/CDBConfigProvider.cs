@@ -26,8 +26,8 @@ namespace SQLDBProvider
         {
             string sqlQuery = "SELECT ImeID,Opis,Tip,Dolzina,DefaultVrednost,Vrednost,Ogranicuvanje FROM viewKonfiguracija WHERE viewKonfiguracija.ImeID=@ImeID ";
 
-            // This method opens its own connection rather than using the shared Connection, and
-            // nothing here closes it.
+            // This method opens its own connection rather than using the shared Connection;
+            // closing the reader closes it.
             SqlConnection connection = new SqlConnection(ConnectionString);
             connection.Open();
 
@@ -37,7 +37,7 @@ namespace SQLDBProvider
            
             IConfigObject configObject = null;
            
-            SqlDataReader reader = (SqlDataReader)sqlCommand.ExecuteReader();
+            SqlDataReader reader = (SqlDataReader)sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
            
             try
             {

@@ -251,13 +251,13 @@ namespace SQLDBProvider
             try
             {
                 SqlCommand cmd = new SqlCommand();
-                // Uses a new connection from CreateConnection instead of the shared Connection,
-                // and this method never closes it.
+                // Uses a new connection from CreateConnection instead of the shared Connection;
+                // closing the reader closes it.
                 cmd.Connection = CreateConnection();
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis " +
                     "from tblKatastarSifri where ID like @ID ORDER BY Ime ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = ID;
-                read = cmd.ExecuteReader();
+                read = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
                 while (read.Read())
                 {

@@ -32,6 +32,7 @@ namespace SQLDBProvider
                 // The new ID is MAX(ID)+1 read outside any transaction, so two inserts running at
                 // the same time can pick the same ID.
                 int ID = ZemiIDNaNovaOpstina();
+                Opstina.ID = ID;
                 
                 sqlCommand2.CommandText = "INSERT INTO tblKatastarskiOpstini " +
                                           "(ID, Sifra, Ime, Opis ) " +

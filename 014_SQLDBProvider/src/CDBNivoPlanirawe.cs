@@ -258,7 +258,7 @@ namespace SQLDBProvider
                                         "ORDER BY Ime ";
 
                 myCommand.Parameters.Add("@ID", SqlDbType.Int).Value = ID;
-                myReader = myCommand.ExecuteReader();
+                myReader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
                 // If no row matches, a blank CNivoUrbPlanirawe is returned, not null; if several
                 // rows matched, the last one read would win.

@@ -69,6 +69,7 @@ namespace SQLDBProvider
                 // The new ID is the current MAX(ID) + 1. If the highest ID is 41, the new parcel
                 // gets 42; an empty table gives 1.
                 int novoID = ZemiNovID();
+                Parcela.ID = novoID;
                 comm.CommandText = "INSERT INTO tblParcela (ID,BrojNaKP,ZonaID,Povrsina,SeKoristi," +
                 "OpfatID,KatKlasaID,Opis,Koordinati,tipSopstvenost,Pat,PatKategorijaID,PatOddalecenost,PatGlavenOddalecenost,PatGradOddalecenost,Vodovod,Kanalizacija," +
                 "Struja,Telefon,"+
@@ -645,11 +646,11 @@ namespace SQLDBProvider
             Command.Connection = this.Connection;
 
                 // A WHERE clause is added only if at least one criterion differs from its "not
-                // set" value. Those values are an empty string, 0 and IgnorirajGo. With nothing
+                // set" value. Those values are an empty string, 0 and Непотребно. With nothing
                 // set, every parcel is returned.
-                if (Kriterium.BrojNaKP != "" || Kriterium.DoPovrsina != 0 || Kriterium.ImaPat != DaNeNepotrebnoEnum.IgnorirajGo || Kriterium.Kanalizacija != DaNeNepotrebnoEnum.IgnorirajGo
-                 || Kriterium.KatastarID != 0 || Kriterium.OddalecenostPat != 0 || Kriterium.OdPovrsina != 0 || Kriterium.OpfatID != 0 || Kriterium.PatID != 0 || Kriterium.Struja != DaNeNepotrebnoEnum.IgnorirajGo
-                 || Kriterium.Telefon != DaNeNepotrebnoEnum.IgnorirajGo || Kriterium.Vodovod != DaNeNepotrebnoEnum.IgnorirajGo || Kriterium.ZonaID != 0 || Kriterium.SeKoristi != DaNeNepotrebnoEnum.IgnorirajGo
+                if (Kriterium.BrojNaKP != "" || Kriterium.DoPovrsina != 0 || Kriterium.ImaPat != DaNeNepotrebnoEnum.Непотребно || Kriterium.Kanalizacija != DaNeNepotrebnoEnum.Непотребно
+                 || Kriterium.KatastarID != 0 || Kriterium.OddalecenostPat != 0 || Kriterium.OdPovrsina != 0 || Kriterium.OpfatID != 0 || Kriterium.PatID != 0 || Kriterium.Struja != DaNeNepotrebnoEnum.Непотребно
+                 || Kriterium.Telefon != DaNeNepotrebnoEnum.Непотребно || Kriterium.Vodovod != DaNeNepotrebnoEnum.Непотребно || Kriterium.ZonaID != 0 || Kriterium.SeKoristi != DaNeNepotrebnoEnum.Непотребно
                  || Kriterium.NivoUrbPlaniraweID != 0 || Kriterium.KatastarskaOpstina !=0 || Kriterium.ImotenList!="")
                 {
                     Command.CommandText = "SELECT * FROM tblParcela WHERE ";
@@ -682,13 +683,13 @@ namespace SQLDBProvider
                     }
                     // The enum's integer value is compared with the stored column. Line 77 and the
                     // other save code store these flags as (int).
-                    if (Kriterium.ImaPat != DaNeNepotrebnoEnum.IgnorirajGo)
+                    if (Kriterium.ImaPat != DaNeNepotrebnoEnum.Непотребно)
                     {
                         if (prazno) Command.CommandText = Command.CommandText + " AND ";
                         prazno = true;
                         Command.CommandText = Command.CommandText + " (pat = " + Convert.ToString((int)Kriterium.ImaPat) + ")";
                     }
-                    if (Kriterium.Kanalizacija != DaNeNepotrebnoEnum.IgnorirajGo)
+                    if (Kriterium.Kanalizacija != DaNeNepotrebnoEnum.Непотребно)
                     {
                         if (prazno) Command.CommandText = Command.CommandText + " AND ";
                         prazno = true;
@@ -727,19 +728,19 @@ namespace SQLDBProvider
                         prazno = true;
                         Command.CommandText = Command.CommandText + " (KatKlasaID = " + Convert.ToString(Kriterium.KatastarID) + ")";
                     }
-                    if (Kriterium.Struja != DaNeNepotrebnoEnum.IgnorirajGo)
+                    if (Kriterium.Struja != DaNeNepotrebnoEnum.Непотребно)
                     {
                         if (prazno) Command.CommandText = Command.CommandText + " AND ";
                         prazno = true;
                         Command.CommandText = Command.CommandText + " (Struja = " + Convert.ToString((int)Kriterium.Struja) + ")";
                     }
-                    if (Kriterium.Telefon != DaNeNepotrebnoEnum.IgnorirajGo)
+                    if (Kriterium.Telefon != DaNeNepotrebnoEnum.Непотребно)
                     {
                         if (prazno) Command.CommandText = Command.CommandText + " AND ";
                         prazno = true;
                         Command.CommandText = Command.CommandText + " (Telefon = " + Convert.ToString((int)Kriterium.Telefon) + ")";
                     }
-                    if (Kriterium.Vodovod != DaNeNepotrebnoEnum.IgnorirajGo)
+                    if (Kriterium.Vodovod != DaNeNepotrebnoEnum.Непотребно)
                     {
                         if (prazno) Command.CommandText = Command.CommandText + " AND ";
                         prazno = true;
@@ -751,7 +752,7 @@ namespace SQLDBProvider
                         prazno = true;
                         Command.CommandText = Command.CommandText + " (ZonaID = " + Convert.ToString(Kriterium.ZonaID) + ")";
                     }
-                    if (Kriterium.SeKoristi != DaNeNepotrebnoEnum.IgnorirajGo)
+                    if (Kriterium.SeKoristi != DaNeNepotrebnoEnum.Непотребно)
                     {
                         if (prazno) Command.CommandText = Command.CommandText + " AND ";
                         prazno = true;

@@ -257,7 +257,7 @@ namespace SQLDBProvider
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis from tblPatistaKlasi where ID=@ID ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = ID;
 
-                rdr = cmd.ExecuteReader();
+                rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 // ID is the key, so at most one row is expected. If several rows came back, the
                 // last one would win.
                 while (rdr.Read())

@@ -37,6 +37,7 @@ namespace SQLDBProvider
                 cmd.CommandText = "DELETE FROM tblSopstvenici WHERE ParcelaID=@ID ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = IDParcela;
                 cmd.ExecuteNonQuery();
+                cmd.Connection.Close();
             }
             catch (Exception ex)
             {
@@ -85,6 +86,7 @@ namespace SQLDBProvider
                         cmd.Parameters.Add("@EMBG", SqlDbType.NVarChar).Value = sopstvenik.EMBG;
                         cmd.Parameters.Add("@KontaktLice", SqlDbType.NVarChar).Value = sopstvenik.Kontakt;
                         cmd.ExecuteNonQuery();
+                        cmd.Connection.Close();
 
                     }
                     catch (Exception ex)  
@@ -108,7 +110,7 @@ namespace SQLDBProvider
             cmd.Parameters.Add("@ID", SqlDbType.Int).Value = ID;
             // SafeDataReader wraps the raw reader, and the fields are read through its typed
             // getters by column name.
-            SafeDataReader rdr = new SafeDataReader(cmd.ExecuteReader());
+            SafeDataReader rdr = new SafeDataReader(cmd.ExecuteReader(CommandBehavior.CloseConnection));
             while (rdr.Read())
             {
                 OSop = new CSopstvenikParcela();
@@ -125,6 +127,7 @@ namespace SQLDBProvider
                 OSop.Telefon = rdr.GetString("Telefon");
                 Sopstvenici.Add(OSop);
             }            
+            rdr.Close();
             return Sopstvenici;
         }
         

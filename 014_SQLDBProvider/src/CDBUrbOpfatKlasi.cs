@@ -248,13 +248,13 @@ namespace SQLDBProvider
             try
             {
                 SqlCommand cmd = new SqlCommand();
-                // Opens a separate connection through CreateConnection, and this method never
+                // Opens a separate connection through CreateConnection; closing the reader
                 // closes it.
                 cmd.Connection = CreateConnection();
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis " +
                     "from tblUrbOpfatSifri where ID like @ID ORDER BY Ime ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = ID;
-                read = cmd.ExecuteReader();
+                read = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
                 while (read.Read())
                 {

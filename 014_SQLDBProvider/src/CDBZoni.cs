@@ -215,7 +215,7 @@ namespace SQLDBProvider
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis, Povrsina, Parceli, Industrija, Pretprijatija,Servisi, Ostanato, Slika from tblZoni WHERE Sifra LIKE @Sifra ORDER BY Ime ";
                 cmd.Parameters.Add("@Sifra", SqlDbType.NVarChar).Value = IDZona;
 
-                rdr = cmd.ExecuteReader();
+                rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 while (rdr.Read())
                 {
                     // A new object is created for each row, so the list items never share state.
@@ -264,7 +264,7 @@ namespace SQLDBProvider
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis, Povrsina, Parceli, Industrija, Pretprijatija,Servisi, Ostanato, Slika from tblZoni WHERE ime LIKE @ime ORDER BY Ime ";
                 cmd.Parameters.Add("@ime", SqlDbType.NVarChar).Value = ImeZona + "%";
 
-                rdr = cmd.ExecuteReader();
+                rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 while (rdr.Read())
                 {
                     Zona = new CZona();
@@ -312,7 +312,7 @@ namespace SQLDBProvider
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis, Povrsina, Parceli, Industrija, Pretprijatija,Servisi, Ostanato, Slika from tblZoni WHERE ID=@ID ORDER BY Ime ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = IDZona;
 
-                rdr = cmd.ExecuteReader();
+                rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 // At most one row is expected because ID is the key. The ORDER BY has no effect on
                 // a single row.
                 while (rdr.Read())

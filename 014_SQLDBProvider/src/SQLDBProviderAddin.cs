@@ -1,6 +1,8 @@
 using ZalmeDor;
 using System;
 
+[assembly: SQLDBProvider.SQLDBProviderAddin]
+
 namespace SQLDBProvider
 {
     /// <summary>

@@ -1,7 +1,8 @@
 using System;
-using ZalmeDor.Services.ColorMapper;
 using ZalmeDor;
 using ZalmeDor.Services;
+
+[assembly: selvaNor.Services.ServicesAddinAttribute]
 
 namespace selvaNor.Services
 {
