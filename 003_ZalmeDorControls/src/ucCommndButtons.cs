@@ -13,7 +13,7 @@ namespace ZalmeDor.Controls
 {
     [Designer("System.Windows.Forms.Design.ParentControlDesigner,System.Design", typeof(IDesigner))]
     
-    public partial class ucCommndButtons : UserControl
+    public partial class ucCommndButtons : UserControl, ZalmeDor.GUI.ICommandButtons
     {
         oXEditNavigateEx m_EditNavigate;
 

@@ -55,6 +55,14 @@ namespace ZalmeDor.GUI
         Control Control { get; }
     }
 
+    /// <summary>
+    /// A screen's command bar: its buttons by command name (NEW, SAVE, ...).
+    /// </summary>
+    public interface ICommandButtons
+    {
+        IButtonControl GetCommandButton(string command);
+    }
+
     public interface IPadContent
     {
         bool IsInitialize { get; }
@@ -107,8 +115,8 @@ namespace ZalmeDor.GUI
     }
 
     /// <summary>
-    /// A screen that opens in the workspace. With no override it is editable, not dirty, and
-    /// New and Save do nothing.
+    /// A screen that opens in the workspace. With no override it is editable, and New and Save
+    /// press the New and Save buttons of its command bar.
     /// </summary>
     public class BaseWindowContent : UserControl, IWindowContent
     {
@@ -137,10 +145,29 @@ namespace ZalmeDor.GUI
 
         public virtual void NewContent()
         {
+            PressCommandButton(this, "NEW");
         }
 
         public virtual void SaveContent()
         {
+            PressCommandButton(this, "SAVE");
+        }
+
+        private static bool PressCommandButton(Control parent, string command)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                ICommandButtons bar = child as ICommandButtons;
+                IButtonControl button = bar != null ? bar.GetCommandButton(command) : null;
+                if (button != null)
+                {
+                    button.PerformClick();
+                    return true;
+                }
+                if (PressCommandButton(child, command))
+                    return true;
+            }
+            return false;
         }
 
         public IWorkspaceWindow WorkspaceWindow
