@@ -1,5 +1,7 @@
 using ZalmeDor;
 
+[assembly: welvaLix.KatastarskaOpstina.Addin]
+
 namespace welvaLix.KatastarskaOpstina
 {
     /// <summary>

@@ -106,11 +106,11 @@ namespace welvaLix.KatastarskaOpstina
             this.oXMultilangGroupControl2.Location = new System.Drawing.Point(0, 0);
             this.oXMultilangGroupControl2.Name = "oXMultilangGroupControl2";
             this.oXMultilangGroupControl2.Size = new System.Drawing.Size(890, 127);
-            this.oXMultilangGroupControl2.STR_ID = "STR_KatastarskaOpsina";
-            this.oXMultilangGroupControl2.STRING_ID = "STR_KatastarskaOpsina";
+            this.oXMultilangGroupControl2.STR_ID = "STR_KatastarskaOpstina";
+            this.oXMultilangGroupControl2.STRING_ID = "STR_KatastarskaOpstina";
             this.oXMultilangGroupControl2.TabIndex = 1;
             this.oXMultilangGroupControl2.TabStop = false;
-            this.oXMultilangGroupControl2.Text = "STR_KatastarskaOpsina";
+            this.oXMultilangGroupControl2.Text = "STR_KatastarskaOpstina";
             this.oXMultilangGroupControl2.TextAlignment = System.Drawing.StringAlignment.Near;
             this.oXMultilangGroupControl2.TextLineAlignment = System.Drawing.StringAlignment.Center;
             this.oXMultilangGroupControl2.TitleAligment = ZalmeDor.Controls.TitleBoxAligment.Left;

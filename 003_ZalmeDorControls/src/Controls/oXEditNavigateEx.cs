@@ -193,6 +193,9 @@ namespace ZalmeDor.Controls
                 m_BindingSource.EndEdit();
                 if (m_BindingSource is INewRowSource)
                     ((INewRowSource)m_BindingSource).EndNew();
+                // The items raise no change events, so the grid is told to show the saved values.
+                if (m_BindingSource.Position >= 0)
+                    m_BindingSource.ResetCurrentItem();
             }
             SetState(false, false);
             OnEvent(EndedEdit);
