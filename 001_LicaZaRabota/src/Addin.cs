@@ -1,5 +1,7 @@
 using ZalmeDor;
 
+[assembly: LicaZaRabota.Addin]
+
 namespace LicaZaRabota
 {
 	/// <summary>

@@ -1,5 +1,7 @@
 using ZalmeDor;
 
+[assembly: welvaLix.Dialogs.Addin]
+
 namespace welvaLix.Dialogs
 {
     public class Addin:AddinAttribute

@@ -40,6 +40,7 @@ namespace ZalmeDor.Workspace
 
             Size size = content.DialogSize;
             this.ClientSize = new Size(Math.Max(size.Width, 200), size.Height + buttons.Height);
+            buttons.Width = this.ClientSize.Width;
             btnClose.SetBounds(this.ClientSize.Width - 90, 6, 80, 24);
             btnOK.SetBounds(this.ClientSize.Width - 175, 6, 80, 24);
             buttons.Controls.Add(btnOK);

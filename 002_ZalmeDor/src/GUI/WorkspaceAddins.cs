@@ -149,5 +149,15 @@ namespace ZalmeDor.GUI
         {
             m_Builders[builder.Type] = builder;
         }
+
+        /// <summary>
+        /// The dialog content that the builder registered under type builds from the values; null
+        /// when no builder has that type.
+        /// </summary>
+        public IDialogContent Build(string type, object[] constructorValues)
+        {
+            AbstractIDEDialogBuilder builder;
+            return m_Builders.TryGetValue(type, out builder) ? builder.Build(constructorValues) : null;
+        }
     }
 }
