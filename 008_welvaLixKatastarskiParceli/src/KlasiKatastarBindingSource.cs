@@ -1,3 +1,5 @@
+[assembly: welvaLix.KatastarskiParceli.Addin]
+
 namespace welvaLix.KatastarskiParceli
 {
     using ZalmeDor;

@@ -85,12 +85,9 @@ namespace welvaLix.KatastarskiParceli
 
                     list =  oProvider.GetAllParceliPoDelString(Opstina,Zona,expresion);
 
-                    // An empty result leaves the parcel binding untouched, and it is rebound
-                    // below, so earlier matches can still show.
-                    if (list.Count != 0)
-                    {
-                        this.m_ParceliBinding.Bind(list, false);
-                    }
+                    // An empty result empties the parcel binding too, so earlier matches do not
+                    // show again when it is rebound below.
+                    this.m_ParceliBinding.Bind(list, false);
                     
                 }
 

@@ -4,20 +4,13 @@ using ZalmeDor;
 using welvaLix;
 using welvaLix.Data;
 using welvaLix.DatabaseProviders;
-using welvaLix.WorkDisposition;
 using ZalmeDor.Controls.Popup;
 using ZalmeDor.GUI;
-using welvaLix.Print;
 using ZalmeDor.RuleEngine;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.ComponentModel;
-using welvaLix.RuleEngine;
-using welvaLix.ProvierkaPodatoci;
-using oXUI;
-using ufiVnesIzmeniKatastarskaParcela;
-using oXEnums;
 
 namespace welvaLix.KatastarskiParceli
 {

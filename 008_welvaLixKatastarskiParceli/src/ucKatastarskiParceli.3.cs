@@ -8,13 +8,11 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using ZalmeDor.GUI;
 using ZalmeDor.Controls;
-using ZalmeDor.Enums;
 using ZalmeDor.Controls.Popup;
 using welvaLix.Data;
 using ZalmeDor;
 using System.Reflection;
 using welvaLix.KatastarskiParceli;
-using welvaLix.Rules;
 using ZalmeDor.oXMultiLang;
 
 namespace welvaLix.KatastarskiParceli
@@ -48,9 +46,8 @@ namespace welvaLix.KatastarskiParceli
             CPopupCommand komandaImotenList = new CPopupCommand(Language.GetString("STR_SearchImotenList"), "OPIS");
             pfcParcelaBroj.AddCommand(komandaParcela, new MethodInvoker(OnKomanda));
             pfcImotenList.ShowDefaultMenuItems = false;
-            // Both commands, including the one labelled for the property-sheet search, call
-            // OnKomanda, and that always opens the parcel popup by value.
-            pfcImotenList.AddCommand(komandaImotenList, new MethodInvoker(OnKomanda));
+            // The property-sheet command opens the property-sheet popup by value.
+            pfcImotenList.AddCommand(komandaImotenList, new MethodInvoker(m_ImotnListPopup.ShowByValueMember));
 
             // The screen starts in browse mode. The drawing buttons, the parcel image and the
             // owner commands stay disabled until an edit begins.
@@ -74,6 +71,7 @@ namespace welvaLix.KatastarskiParceli
             btnStartSlikawe.Enabled = false;
             btnStopIscrtuvawe.Enabled = false;
             parcelaBox1.Enabled = false;
+            btnVnesiSlikaOdNadvor.Enabled = false;
             uccmdSopstvenik.Enabled = false;
             // An empty point array leaves no polygon outlined over the initial image.
             Point[] kt = new Point[0];
@@ -466,6 +464,7 @@ namespace welvaLix.KatastarskiParceli
             m_EditNavigate.Editing += new EventHandler(m_EditNavigate_Editing);
             m_EditNavigate.EditCancel += new EventHandler(m_EditNavigate_EditCancel);
             m_EditNavigate.EndedEdit += new EventHandler(m_EditNavigate_EndedEdit);
+            m_ParceliBindingSource.CurrentChanged += new EventHandler(m_ParceliBindingSource_CurrentChanged);
 
 
             m_EditNavigateSopstvenici.Editing += new EventHandler(m_EditNavigateSopstvenici_Editing);

@@ -1,13 +1,9 @@
 using System.Windows.Forms;
 using ZalmeDor.GUI;
-using ZalmeDor.Reports;
 using welvaLix.Data;
 using ZalmeDor.DataBinding;
-using welvaLix.KatastarskiParceli.Bindings;
 using ZalmeDor.Controls;
 using System.Drawing;
-using welvaLix.Data.KatastarskiParceli;
-using welvaLix.Data.Rules;
 
 namespace welvaLix.KatastarskiParceli
 {

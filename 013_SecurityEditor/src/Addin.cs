@@ -1,6 +1,8 @@
 using ZalmeDor.Services;
 using ZalmeDor;
 
+[assembly: SecurityEditor.Addin]
+
 namespace SecurityEditor
 {
     public class Addin : ZalmeDor.AddinAttribute

@@ -28,6 +28,8 @@ namespace ZalmeDor
 				{
 					components.Dispose();
 				}
+				// A closed dialog's content stops listening to the editor's item navigator.
+				this.DokumentEditor = null ;
 			}
 			base.Dispose( disposing );
 		}

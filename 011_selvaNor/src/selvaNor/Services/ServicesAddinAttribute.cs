@@ -1,6 +1,7 @@
 using System;
 using ZalmeDor;
 using ZalmeDor.Services;
+using welvaLix.Services;
 
 [assembly: selvaNor.Services.ServicesAddinAttribute]
 
@@ -16,8 +17,11 @@ namespace selvaNor.Services
        
         public override void BildItems()
         {
-            // Adds the security service before the base class builds its own items.
+            // Adds the security, print and document-number services before the base class builds
+            // its own items.
             oXServices.AddNewService(new SecurityService());
+            oXServices.AddNewService(new PrintService());
+            oXServices.AddNewService(new DokumentNumberService());
             base.BildItems();
         }
 

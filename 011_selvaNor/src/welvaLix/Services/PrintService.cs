@@ -12,16 +12,16 @@ namespace welvaLix.Services
         }
 
         /// <summary>
-        /// Empty stub: printing a parcel or a parcel list does nothing and raises no error.
+        /// Both calls are handed on to CPrint, which shows the report preview.
         /// </summary>
         public void PrintPodatociParcela(CParcela Parcela)
         {
-           
+            new welvaLix.Printing.CPrint().PrintPodatociParcela(Parcela);
         }
 
         public void PrintSpisokParceli(List<CParcela> Parcela)
         {
-            
+            new welvaLix.Printing.CPrint().PrintSpisokParceli(Parcela);
         }
     }
 }

@@ -5,7 +5,7 @@ using ZalmeDor;
 using System.Windows.Forms;
 using welvaLix.DatabaseProviders;
 
-namespace welvaLix.Prasalnici
+namespace welvaLix.KatastarskiParceli
 {
     /// <summary>
     /// Претставува Popup форма за избор на Класа од Катастар

@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using welvaLix.Data;
+using welvaLix.DatabaseProviders;
+using welvaLix.IServices;
+using welvaLix.Printing;
+using Xunit;
+using ZalmeDor;
+using ZalmeDor.Controls;
+
+namespace Services.Tests
+{
+    /// <summary>
+    /// A DGVDatabaseCollumn over zone IDs, looked up through the registered IDBDGVColumn.
+    /// </summary>
+    [Collection("Services")]
+    public class DGVDatabaseCollumnTests
+    {
+        private static object Shown(object id)
+        {
+            using (Form form = new Form())
+            {
+                DataGridView grid = new DataGridView();
+                grid.Columns.Add(new DGVDatabaseCollumn("tblZoni", "ID", "Ime"));
+                form.Controls.Add(grid);
+                form.Show();
+                grid.Rows.Add(id);
+                return grid.Rows[0].Cells[0].FormattedValue;
+            }
+        }
+
+        [Fact]
+        public void ACellShowsTheZoneNameForItsID()
+        {
+            Assert.Equal("Индустриска зона Југ", Shown(2));
+        }
+
+        [Fact]
+        public void AnIDWithNoZoneShowsItself()
+        {
+            Assert.Equal("99", Shown(99));
+        }
+    }
+
+    /// <summary>
+    /// The services selvaNor registers, on the seeded numbering and configuration rows.
+    /// </summary>
+    [Collection("Services")]
+    public class DokumentNumberServiceTests
+    {
+        private readonly IDokumentNumberService m_Service = ServicesFixture.Service<IDokumentNumberService>();
+
+        [Fact]
+        public void GetDokumentBroj_CountsUpPerNumberingCode()
+        {
+            Assert.Equal("1", m_Service.GetDokumentBroj(DokumentNumeracija.Opomena));
+            Assert.Equal("2", m_Service.GetDokumentBroj(DokumentNumeracija.Opomena));
+            Assert.Equal("1", m_Service.GetDokumentBroj(DokumentNumeracija.Period));
+        }
+
+        [Fact]
+        public void GetTuzbaArhivkiBroj_PrefixesTheDefaultValue()
+        {
+            Assert.Equal("241", m_Service.GetTuzbaArhivkiBroj());
+        }
+
+        [Fact]
+        public void GetIzvrsitelSifra_PrefixesTheStoredValue_ThreeDigits()
+        {
+            IDBConfigProvider config = oXDBProviderManager.DBProviders.GetProvider<IDBConfigProvider>();
+            IConfigObject sifra = config.GetConfig("IZVSITEL_SIFRA");
+            sifra.Vrednost = "B";
+            config.SaveConfig(sifra);
+
+            Assert.Equal("B001", m_Service.GetIzvrsitelSifra());
+        }
+    }
+
+    [Collection("Services")]
+    public class PrintServiceTests
+    {
+        [Fact]
+        public void PrintSpisokParceli_ShowsTheListReport()
+        {
+            ServicesFixture.Modal<frmSpisok>(
+                () => ServicesFixture.Service<IPrintService>().PrintSpisokParceli(new List<CParcela>()),
+                form => form.Close());
+        }
+    }
+}
