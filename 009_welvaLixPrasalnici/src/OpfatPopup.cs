@@ -4,6 +4,7 @@ using welvaLix.Data;
 using ZalmeDor;
 using System.Windows.Forms;
 using welvaLix.DatabaseProviders;
+using welvaLix.KatastarskiParceli;
 
 
 namespace welvaLix.Prasalnici

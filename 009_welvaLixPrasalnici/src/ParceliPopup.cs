@@ -4,6 +4,7 @@ using ZalmeDor.Data;
 using ZalmeDor;
 using System.Windows.Forms;
 using welvaLix.DatabaseProviders;
+using welvaLix.KatastarskiParceli;
 using welvaLix.Prasalnici;
 
 

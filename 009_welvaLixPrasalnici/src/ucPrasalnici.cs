@@ -5,6 +5,7 @@ using ZalmeDor.DataBinding;
 using ZalmeDor.GUI;
 using welvaLix.Data;
 using welvaLix.DatabaseProviders;
+using welvaLix.KatastarskiParceli;
 using welvaLix.Printing;
 using System;
 using System.Collections.Generic;

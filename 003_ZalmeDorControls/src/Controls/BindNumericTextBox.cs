@@ -116,8 +116,8 @@ namespace ZalmeDor.Controls
         }
 
         /// <summary>
-        /// Typed text that parses to an allowed number becomes the value; other text is replaced
-        /// by the last value when the box loses focus.
+        /// Typed text that parses to an allowed number becomes the value, and an emptied box is 0;
+        /// other text is replaced by the last value when the box loses focus.
         /// </summary>
         protected override void OnTextChanged(EventArgs e)
         {
@@ -125,8 +125,8 @@ namespace ZalmeDor.Controls
             if (m_Formatting)
                 return;
 
-            decimal value;
-            if (decimal.TryParse(this.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) && IsAllowed(value))
+            decimal value = 0m;
+            if ((this.Text.Trim().Length == 0 || decimal.TryParse(this.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value)) && IsAllowed(value))
             {
                 m_Value = value;
                 m_BindingControl.ValueChanged();
