@@ -7,13 +7,15 @@ namespace ZalmeDor.Workspace
 {
     /// <summary>
     /// A modal dialog around an IDialogContent with OK and Close buttons. WorkspaceDialogClosing
-    /// is raised once for every way of closing; the result is OK only for OK.
+    /// is raised once for every way of closing, and a handler may cancel it; the result is OK
+    /// only for OK.
     /// </summary>
     public class WorkspaceDialog : Form, IWorkspaceDialog
     {
         private IDialogContent m_Content;
         private WorkspaceDialogButtons m_Button = WorkspaceDialogButtons.Close;
         private bool m_Closing;
+        private bool m_Deciding;
 
         public event WorkspaceDialogEventHandler WorkspaceDialogClosing;
 
@@ -73,18 +75,35 @@ namespace ZalmeDor.Workspace
             if (m_Closing)
                 return;
             m_Button = button;
-            this.DialogResult = button == WorkspaceDialogButtons.OK ? DialogResult.OK : DialogResult.Cancel;
             this.Close();
         }
 
+        /// <summary>
+        /// A close asked for again while the handlers decide is refused; the first one goes on
+        /// unless a handler cancels it.
+        /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
+            if (m_Deciding)
+            {
+                e.Cancel = true;
+                return;
+            }
             if (m_Closing)
                 return;
             m_Closing = true;
+            m_Deciding = true;
+            WorkspaceDialogEventArgs args = new WorkspaceDialogEventArgs(m_Button);
             if (WorkspaceDialogClosing != null)
-                WorkspaceDialogClosing(this, new WorkspaceDialogEventArgs(m_Button));
+                WorkspaceDialogClosing(this, args);
+            m_Deciding = false;
+            if (args.Cancel)
+            {
+                e.Cancel = true;
+                m_Closing = false;
+                m_Button = WorkspaceDialogButtons.Close;
+            }
         }
 
         /// <summary>

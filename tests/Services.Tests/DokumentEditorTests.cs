@@ -5,6 +5,7 @@ using Xunit;
 using ZalmeDor;
 using ZalmeDor.Controls;
 using ZalmeDor.Data;
+using ZalmeDor.RuleEngine;
 using ZalmeDor.Workspace;
 
 namespace Services.Tests
@@ -24,6 +25,14 @@ namespace Services.Tests
             txtOpis.iBindingControl.BindingSource = DokumentEditor.StavkaBinding;
             txtOpis.iBindingControl.ValueMember = "Opis";
             txtOpis.iBindingControl.EditNavigate = DokumentEditor.StavkiNavigate;
+        }
+    }
+
+    public class SmetkaRules : BindRuleManager
+    {
+        public SmetkaRules()
+        {
+            AddRule(new Rule("Opis", "Empty text", "Opis"), delegate(object target, Rule rule) { return !string.IsNullOrEmpty(((CSmetka)target).Opis); });
         }
     }
 
@@ -78,6 +87,28 @@ namespace Services.Tests
             Assert.Empty(Opisi());
             Assert.Equal(0, m_Editor.StavkaBinding.Count);
             Assert.False(m_Editor.StavkiNavigate.IsNew);
+        }
+
+        [Fact]
+        public void OK_WithABrokenRule_KeepsTheDialogOpen()
+        {
+            m_Editor.StavkaRules = new SmetkaRules();
+            bool openAfterRefusal = false;
+            ServicesFixture.Modal<WorkspaceDialog>(() => m_Editor.StavkiNavigate.New(), dialog =>
+            {
+                Button ok = dialog.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == "STR_OK");
+                Timer closeBox = new Timer { Interval = 100 };
+                closeBox.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dialog && f.Modal); if (box != null) box.Close(); };
+                closeBox.Start();
+                ok.PerformClick();
+                closeBox.Dispose();
+                openAfterRefusal = dialog.Visible && m_Editor.StavkiNavigate.IsNew;
+                dialog.Controls.OfType<SmetkaGUI>().Single().txtOpis.Text = "treta";
+                ok.PerformClick();
+            });
+
+            Assert.True(openAfterRefusal);
+            Assert.Equal(new[] { "treta" }, Opisi());
         }
 
         [Fact]

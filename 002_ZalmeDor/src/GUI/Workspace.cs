@@ -82,7 +82,10 @@ namespace ZalmeDor.GUI
         Close
     }
 
-    public class WorkspaceDialogEventArgs : EventArgs
+    /// <summary>
+    /// The button a dialog closes with; setting Cancel keeps the dialog open.
+    /// </summary>
+    public class WorkspaceDialogEventArgs : System.ComponentModel.CancelEventArgs
     {
         private WorkspaceDialogButtons m_Button;
 

@@ -49,12 +49,12 @@ namespace ZalmeDor.Impersonate
             if (LoginUser.ImpersonateUser(txtUser.Text, txtPassword.Text))
             {
                 LoginUser.SaveUserToRegisry(txtUser.Text, txtPassword.Text);
-                MessageBox.Show(oXMultiLang.Language.GetString("STR_RunAs_OK") + " " + txtUser.Text);
+                MessageBox.Show("Програмата работи како корисникот " + txtUser.Text + ".");
                 this.DialogResult = DialogResult.OK;
             }
             else
             {
-                MessageBox.Show(oXMultiLang.Language.GetString("STR_RunAs_Greska") + " " + txtUser.Text);
+                MessageBox.Show("Најавата на корисникот " + txtUser.Text + " не успеа.");
             }
         }
     }

@@ -20,18 +20,18 @@ namespace ZalmeDor.UpdateNewVersion
 
             if (update == null || !File.Exists(update) || !IsNewer(update, installed))
             {
-                MessageBox.Show(oXMultiLang.Language.GetString("STR_Update_NemaNova"));
+                MessageBox.Show("Програмата е најнова.");
                 return;
             }
 
-            if (MessageBox.Show(oXMultiLang.Language.GetString("STR_Update_ImaNova"), oXMultiLang.Language.GetString("STR_Update_App"),
+            if (MessageBox.Show("Има нова верзија на програмата. Да се инсталира?", oXMultiLang.Language.GetString("STR_Update_App"),
                 MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
 
             string target = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string file in Directory.GetFiles(folder))
                 File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
-            MessageBox.Show(oXMultiLang.Language.GetString("STR_Update_Instalirana"));
+            MessageBox.Show("Новата верзија е инсталирана и ќе се користи при следното стартување.");
         }
 
         private static bool IsNewer(string update, string installed)

@@ -283,7 +283,11 @@ namespace ZalmeDor
 			if (m_DokumentEditor != null)
 			{
 				if (e.Button == WorkspaceDialogButtons.OK)
+				{
 					this.DokumentEditor.StavkiNavigate.EndEdit();
+					// A save refused by the rules leaves the item in edit, so the dialog stays open.
+					e.Cancel = this.DokumentEditor.StavkiNavigate.IsNew || this.DokumentEditor.StavkiNavigate.IsEditMode;
+				}
 				else
 					this.DokumentEditor.StavkiNavigate.CancelEdit();
 			}
