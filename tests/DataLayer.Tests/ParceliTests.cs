@@ -2,7 +2,7 @@ using System.Linq;
 using welvaLix.Data;
 using welvaLix.DatabaseProviders;
 using Xunit;
-using static DataLayer.Tests.DataLayerFixture;
+using static Welvalix.Tests.ProgramFixture;
 
 namespace DataLayer.Tests
 {

@@ -8,6 +8,7 @@ using ZalmeDor;
 using ZalmeDor.Global;
 using ZalmeDor.Security;
 using static DataLayer.Tests.DataLayerFixture;
+using static Welvalix.Tests.ProgramFixture;
 
 namespace DataLayer.Tests
 {

@@ -1,15 +1,13 @@
 using System;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using SqlServerStandIn.Tests;
 using welvaLix.Data;
 using welvaLix.DatabaseProviders;
+using Welvalix.Tests;
 using Xunit;
 using ZalmeDor;
 using ZalmeDor.DataBinding;
-using ZalmeDor.Global;
 using ZalmeDor.GUI;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -17,30 +15,13 @@ using ZalmeDor.GUI;
 namespace KatastarskaOpstina.Tests
 {
     /// <summary>
-    /// The stand-in database and the providers as the program start sets them up, and 007 joined
-    /// through its assembly's addin attribute as Program.LoadAddins does.
+    /// The program's start with 007 loaded by name.
     /// </summary>
-    public sealed class ScreenFixture : IDisposable
+    public sealed class ScreenFixture : ProgramFixture
     {
-        private readonly StandInServer m_Server = new StandInServer();
-        private readonly SqlConnection m_Connection;
-
         public ScreenFixture()
         {
-            m_Connection = new SqlConnection(m_Server.ConnectionString);
-            m_Connection.Open();
-            BaseGlobal.Global["Connection"] = m_Connection;
-            BaseGlobal.Global["ConnectionString"] = m_Server.ConnectionString;
-            new SQLDBProvider.SQLDBProviderAddin().BildItems();
-            foreach (AddinAttribute addin in typeof(welvaLix.KatastarskaOpstina.Addin).Assembly.GetCustomAttributes(typeof(AddinAttribute), false))
-                addin.BildItems();
-        }
-
-        public void Dispose()
-        {
-            m_Connection.Close();
-            SqlConnection.ClearAllPools();
-            m_Server.Dispose();
+            Start("welvaLixKatastarskaOpstina");
         }
     }
 
@@ -191,23 +172,13 @@ namespace KatastarskaOpstina.Tests
         [InlineData("R1", "", "Ime")]
         public void SaveWithoutCodeOrName_ShowsTheBrokenRuleAndStoresNothing(string sifra, string ime, string rule)
         {
-            string shown = null;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null)
-                    return;
-                shown = box.Text;
-                box.Close();
-            };
-            timer.Start();
             int count = oXDBProviderManager.DBProviders.GetProvider<IDBKatastarskiOpstini>().GetAllOpstini().Count;
-
-            Click("lblNew");
-            Type(sifra, ime, "");
-            Click("lblSave");
-            timer.Dispose();
+            string shown = ScreenFixture.Modal<Form>(() =>
+            {
+                Click("lblNew");
+                Type(sifra, ime, "");
+                Click("lblSave");
+            }, null).LastOrDefault();
 
             Assert.Equal(rule, shown);
             Assert.True(Find("lblSave").Enabled);

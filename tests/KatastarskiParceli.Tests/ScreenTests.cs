@@ -1,19 +1,17 @@
 using System;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using SqlServerStandIn.Tests;
 using welvaLix.Data;
 using welvaLix.DatabaseProviders;
 using welvaLix.KatastarskiParceli;
+using Welvalix.Tests;
 using Xunit;
 using ZalmeDor;
 using ZalmeDor.Controls;
-using ZalmeDor.Global;
 using ZalmeDor.GUI;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -21,41 +19,19 @@ using ZalmeDor.GUI;
 namespace KatastarskiParceli.Tests
 {
     /// <summary>
-    /// The stand-in database and the providers as the program start sets them up, 008 joined
-    /// through its assembly's addin attribute as Program.LoadAddins does, and one municipality
-    /// (the seed has none).
+    /// The program's start with 008 loaded by name, and one municipality (the seed has none).
     /// </summary>
-    public sealed class ScreenFixture : IDisposable
+    public sealed class ScreenFixture : ProgramFixture
     {
-        private readonly StandInServer m_Server = new StandInServer();
-        private readonly SqlConnection m_Connection;
         public readonly CKatastarskaOpstina Opstina = new CKatastarskaOpstina();
 
         public ScreenFixture()
         {
-            m_Connection = new SqlConnection(m_Server.ConnectionString);
-            m_Connection.Open();
-            BaseGlobal.Global["Connection"] = m_Connection;
-            BaseGlobal.Global["ConnectionString"] = m_Server.ConnectionString;
-            new SQLDBProvider.SQLDBProviderAddin().BildItems();
-            foreach (AddinAttribute addin in typeof(welvaLix.KatastarskiParceli.Addin).Assembly.GetCustomAttributes(typeof(AddinAttribute), false))
-                addin.BildItems();
+            Start("welvaLixKatastarskiParceli");
 
             Opstina.Sifra = "KP";
             Opstina.Ime = "Катастарска општина КП";
             P<IDBKatastarskiOpstini>().Snimi(Opstina);
-        }
-
-        public static T P<T>()
-        {
-            return oXDBProviderManager.DBProviders.GetProvider<T>();
-        }
-
-        public void Dispose()
-        {
-            m_Connection.Close();
-            SqlConnection.ClearAllPools();
-            m_Server.Dispose();
         }
     }
 
@@ -285,26 +261,16 @@ namespace KatastarskiParceli.Tests
         [InlineData("btxtKatastarskaOpstina", "KatastarskaOpstina")]
         public void SaveWithoutZoneOrMunicipality_ShowsTheBrokenRuleAndStoresNothing(string left, string rule)
         {
-            string shown = null;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            string shown = ScreenFixture.Modal<Form>(() =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null)
-                    return;
-                shown = box.Text;
-                box.Close();
-            };
-            timer.Start();
-
-            Click("cmdParceli", "lblNew");
-            if (left != "btxtKatastarskaOpstina")
-                Pick("btxtKatastarskaOpstina", "m_KatastarskaOpstinaPopup", m_Fixture.Opstina.Ime);
-            if (left != "btxtZona")
-                Pick("btxtZona", "m_ZoniPopup", "Индустриска зона С");
-            Find("btxtParcelaBroj").Text = "505";
-            Click("cmdParceli", "lblSave");
-            timer.Dispose();
+                Click("cmdParceli", "lblNew");
+                if (left != "btxtKatastarskaOpstina")
+                    Pick("btxtKatastarskaOpstina", "m_KatastarskaOpstinaPopup", m_Fixture.Opstina.Ime);
+                if (left != "btxtZona")
+                    Pick("btxtZona", "m_ZoniPopup", "Индустриска зона С");
+                Find("btxtParcelaBroj").Text = "505";
+                Click("cmdParceli", "lblSave");
+            }, null).LastOrDefault();
 
             Assert.Equal(rule, shown);
             Assert.True(Find("cmdParceli").Controls.Find("lblSave", true).Single().Enabled);

@@ -9,6 +9,7 @@ using ZalmeDor.DataBinding;
 using ZalmeDor.GUI;
 using ZalmeDor.Workspace;
 using static Lica.Tests.LicaFixture;
+using static Welvalix.Tests.ProgramFixture;
 
 namespace Lica.Tests
 {
@@ -147,7 +148,7 @@ namespace Lica.Tests
             Assert.Same(lice, ((IChangeLicePassword)content).Lice);
             using (WorkspaceDialog dialog = new WorkspaceDialog(content))
             {
-                return Modal<WorkspaceDialog>(() => dialog.ShowWorkspaceDialog(null), () =>
+                return Modal<WorkspaceDialog>(() => dialog.ShowWorkspaceDialog(null), _ =>
                 {
                     content.Control.Controls["txtNovaLozinka"].Text = nova;
                     content.Control.Controls["txtPotvrdaLozinka"].Text = potvrda;

@@ -1,17 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using SqlServerStandIn.Tests;
 using welvaLix.Data;
 using welvaLix.DatabaseProviders;
 using welvaLix.Printing;
+using Welvalix.Tests;
 using Xunit;
 using ZalmeDor;
 using ZalmeDor.Controls;
-using ZalmeDor.Global;
 using ZalmeDor.GUI;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,24 +17,14 @@ using ZalmeDor.GUI;
 namespace Prasalnici.Tests
 {
     /// <summary>
-    /// The stand-in database and the providers as the program start sets them up, 009 joined
-    /// through its assembly's addin attribute, and three parcels in different municipalities,
-    /// zones, areas and water supply.
+    /// The program's start with 009 loaded by name, and three parcels in different
+    /// municipalities, zones, areas and water supply.
     /// </summary>
-    public sealed class ScreenFixture : IDisposable
+    public sealed class ScreenFixture : ProgramFixture
     {
-        private readonly StandInServer m_Server = new StandInServer();
-        private readonly SqlConnection m_Connection;
-
         public ScreenFixture()
         {
-            m_Connection = new SqlConnection(m_Server.ConnectionString);
-            m_Connection.Open();
-            BaseGlobal.Global["Connection"] = m_Connection;
-            BaseGlobal.Global["ConnectionString"] = m_Server.ConnectionString;
-            new SQLDBProvider.SQLDBProviderAddin().BildItems();
-            foreach (AddinAttribute addin in typeof(welvaLix.Prasalnici.Addin).Assembly.GetCustomAttributes(typeof(AddinAttribute), false))
-                addin.BildItems();
+            Start("welvaLixPrasalnici");
 
             CKatastarskaOpstina a = new CKatastarskaOpstina { Sifra = "PA", Ime = "Општина А" };
             CKatastarskaOpstina b = new CKatastarskaOpstina { Sifra = "PB", Ime = "Општина Б" };
@@ -56,18 +44,6 @@ namespace Prasalnici.Tests
                 BrojNaKP = broj, ImotenList = "ИЛ-" + broj, KatastarskaOpstina = opstina, Zona = P<IDBZoni>().GetZonaPoID(zona),
                 Povrsina = povrsina, Vodovod = vodovod, Sopstvenici = sopstvenici.ToList()
             });
-        }
-
-        public static T P<T>()
-        {
-            return oXDBProviderManager.DBProviders.GetProvider<T>();
-        }
-
-        public void Dispose()
-        {
-            m_Connection.Close();
-            SqlConnection.ClearAllPools();
-            m_Server.Dispose();
         }
     }
 

@@ -1,19 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using SqlServerStandIn.Tests;
 using welvaLix.Data;
 using welvaLix.DatabaseProviders;
+using Welvalix.Tests;
 using Xunit;
 using ZalmeDor;
-using ZalmeDor.Global;
 using ZalmeDor.GUI;
 using ZalmeDor.Security;
 using ZalmeDor.Services;
-using ZalmeDor.Workspace;
 using ZalmeDor.Workspace.Pads;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -21,91 +18,16 @@ using ZalmeDor.Workspace.Pads;
 namespace SecurityEditor.Tests
 {
     /// <summary>
-    /// The program's start on the stand-in: providers, services, admin logged in, the main window
-    /// with its menu, then the addins loaded by name: the framework, the municipalities screen, the security editor and the pads.
+    /// The program's start with pero and marko stored first, the main window with its menu, then the
+    /// addins loaded by name: the services, the framework, the municipalities screen, the security editor and the pads.
     /// </summary>
-    public sealed class EditorFixture : IDisposable
+    public sealed class EditorFixture : ProgramFixture
     {
-        public static readonly Guid Root = new Guid("00000000-0000-0000-0000-000000000001");
-        private readonly StandInServer m_Server = new StandInServer();
-        private readonly SqlConnection m_Connection;
-        public readonly MenuService Menu = new MenuService();
-        public readonly frmWorkspace Workspace;
-
         public EditorFixture()
         {
-            m_Connection = new SqlConnection(m_Server.ConnectionString);
-            m_Connection.Open();
-            BaseGlobal.Global["Connection"] = m_Connection;
-            BaseGlobal.Global["ConnectionString"] = m_Server.ConnectionString;
-            new SQLDBProvider.SQLDBProviderAddin().BildItems();
-            new selvaNor.Services.ServicesAddinAttribute().BildItems();
             foreach (string lice in new[] { "pero", "marko" })
                 P<IDBLice>().SnimiLice(new CLice { Lice = lice, LiceIme = lice });
-            LogIn("admin");
-            Workspace = new frmWorkspace(Menu.MenuStrip);
-            calreNiaSingleton.WorkSpace = Workspace;
-            oXServices.AddNewService(Menu);
-            Program.LoadAddins("ZalmeDor;welvaLixKatastarskaOpstina;SecurityEditor;ZalmeDorWorkspacePads");
-            Workspace.Show();
-        }
-
-        public static T P<T>()
-        {
-            return oXDBProviderManager.DBProviders.GetProvider<T>();
-        }
-
-        public static void LogIn(string lice)
-        {
-            BaseGlobal.Global["Lice"] = P<IDBLice>().GetLice(lice);
-        }
-
-        /// <summary>
-        /// Runs action; each message box it opens is answered with the button named answer, and
-        /// step runs once on the first dialog of type D.
-        /// </summary>
-        public static List<string> Modal<D>(Action action, Action<D> step, string answer = "OK") where D : Form
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                Form[] open = Application.OpenForms.Cast<Form>().ToArray();
-                Form box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                D dialog = open.OfType<D>().FirstOrDefault(f => f.Visible);
-                if (box != null)
-                {
-                    texts.Add(box.Text);
-                    timer.Stop();
-                    box.BeginInvoke((Action)(() => box.Controls.OfType<Button>().First(b => b.Text == answer).PerformClick()));
-                    timer.Start();
-                }
-                else if (step != null && dialog != null)
-                {
-                    Action<D> run = step;
-                    step = null;
-                    dialog.BeginInvoke((Action)(() => run(dialog)));
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return texts;
-        }
-
-        public void Dispose()
-        {
-            Workspace.Dispose();
-            m_Connection.Close();
-            SqlConnection.ClearAllPools();
-            m_Server.Dispose();
+            Start("selvaNor;ZalmeDor;welvaLixKatastarskaOpstina;SecurityEditor;ZalmeDorWorkspacePads", true);
         }
     }
 

@@ -97,11 +97,7 @@ namespace Services.Tests
             ServicesFixture.Modal<WorkspaceDialog>(() => m_Editor.StavkiNavigate.New(), dialog =>
             {
                 Button ok = dialog.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == "STR_OK");
-                Timer closeBox = new Timer { Interval = 100 };
-                closeBox.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dialog && f.Modal); if (box != null) box.Close(); };
-                closeBox.Start();
                 ok.PerformClick();
-                closeBox.Dispose();
                 openAfterRefusal = dialog.Visible && m_Editor.StavkiNavigate.IsNew;
                 dialog.Controls.OfType<SmetkaGUI>().Single().txtOpis.Text = "treta";
                 ok.PerformClick();
