@@ -11,6 +11,7 @@ if [ "${1:-}" = "--install" ]; then
     command -v gcc >/dev/null || need="$need gcc"
     command -v xcalc >/dev/null || need="$need x11-apps"
     [ -e /usr/include/X11/Xlib.h ] || need="$need libx11-dev"
+    /usr/bin/python3 -c "import aiosmtpd" 2>/dev/null || need="$need python3-aiosmtpd"
     if [ -n "$need" ]; then
         apt-get update -qq
         DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null

@@ -14,7 +14,12 @@ fi
 mkdir -p data
 mono bin/stubs/SqlServerStandIn.exe --config bin/ZalmeDorWorkspace.exe.config --db data/welvaLix.db --sql bin/Database > data/sqlserver.log 2>&1 &
 SQLSERVER=$!
-trap 'kill $SQLSERVER 2>/dev/null || true' EXIT
+# The mail server stand-in (Debian's python3-aiosmtpd) for Help > Komentari: the name that EMail
+# sends to points at this machine; each message lands as a file in data/mail/new/.
+grep -q "mail.feedback.example" /etc/hosts || echo "127.0.0.1 mail.feedback.example" >> /etc/hosts
+/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:25 -c aiosmtpd.handlers.Mailbox data/mail > data/mail.log 2>&1 &
+MAIL=$!
+trap 'kill $SQLSERVER $MAIL 2>/dev/null || true' EXIT
 for i in $(seq 1 100); do grep -q "^listening" data/sqlserver.log && break; sleep 0.2; done
 
 export MONO_IOMAP=all

@@ -13,6 +13,8 @@ if [ -z "${DISPLAY:-}" ]; then
     sleep 1
 fi
 export MONO_IOMAP=all
+# The mail test's server stand-in answers for the name that EMail sends to.
+grep -q "mail.feedback.example" /etc/hosts || echo "127.0.0.1 mail.feedback.example" >> /etc/hosts
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/*/tools/net48/xunit.console.exe | tail -1)
 mkdir -p bin/tests/results
@@ -20,9 +22,15 @@ status=0
 passed=0; failed=0
 for dll in bin/tests/*.Tests.dll; do
     name=$(basename "$dll" .dll)
-    mono "$runner" "$dll" -parallel none -noshadow -xml "bin/tests/results/$name.xml" || status=1
-    p=$(grep -o 'passed="[0-9]*"' "bin/tests/results/$name.xml" | head -1 | tr -dc 0-9)
-    f=$(grep -o 'failed="[0-9]*"' "bin/tests/results/$name.xml" | head -1 | tr -dc 0-9)
+    xml="bin/tests/results/$name.xml"
+    rm -f "$xml"
+    # Mono may hang unloading the test domain after the results are written: such a runner is
+    # stopped after 5 minutes and judged by its results.
+    rc=0
+    timeout 300 mono "$runner" "$dll" -parallel none -noshadow -xml "$xml" || rc=$?
+    [ $rc -eq 0 ] || { [ $rc -eq 124 ] && grep -q 'failed="0"' "$xml" 2>/dev/null; } || status=1
+    p=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+    f=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
     passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0}))
 done
 echo "$passed passed, $failed failed"
