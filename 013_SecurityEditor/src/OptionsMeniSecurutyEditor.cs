@@ -17,6 +17,7 @@ namespace SecurityEditor
             Index = 0;
             this.Text = oXMultiLang.Language.GetString("STR_SecurityEditor");
             this.Path = "welvaLix\\Options\\SecurutyEditor\\";
+            this.PermissionPath = "welvaLix\\Options\\SecurityEditor\\";
             this.ImageID = "";
         }
         //父菜单展开时执行, 可用于动态显示和隐藏菜单

@@ -17,6 +17,7 @@ INSERT INTO tblGrupaPermissionPath (GrupaID, PermissionPath) VALUES ('00000000-0
 INSERT INTO tblGrupaPermissionPath (GrupaID, PermissionPath) VALUES ('00000000-0000-0000-0000-000000000002', N'welvaLix\Azuriranja\welvaLix.KatastarskaOpstina\');
 INSERT INTO tblGrupaPermissionPath (GrupaID, PermissionPath) VALUES ('00000000-0000-0000-0000-000000000002', N'welvaLix\IndustriskiZoni\');
 INSERT INTO tblGrupaPermissionPath (GrupaID, PermissionPath) VALUES ('00000000-0000-0000-0000-000000000002', N'welvaLix\IndustriskiZoni\KatastarskiParceli\');
+INSERT INTO tblGrupaPermissionPath (GrupaID, PermissionPath) VALUES ('00000000-0000-0000-0000-000000000002', N'welvaLix\IndustriskiZoni\Prasalnici\');
 INSERT INTO tblGrupaPermissionPath (GrupaID, PermissionPath) VALUES ('00000000-0000-0000-0000-000000000002', N'welvaLix\Options\SecurityEditor\');
 INSERT INTO tblGrupaPermissionPath (GrupaID, PermissionPath) VALUES ('00000000-0000-0000-0000-000000000002', N'welvaLix\Option\');
 INSERT INTO tblGrupaPermissionPath (GrupaID, PermissionPath) VALUES ('00000000-0000-0000-0000-000000000002', N'welvaLix\Option\RunAs');

@@ -164,6 +164,31 @@ namespace Prasalnici.Tests
             Assert.Equal(new[] { "11/1", "12/1", "21/1" }, Search());
         }
 
+        /// <summary>
+        /// A popup opened through its button's first menu item (search all) and left with Escape.
+        /// </summary>
+        private void EscapeAll(string button)
+        {
+            PopupFormControler controler = (PopupFormControler)Find(button);
+            controler.PerformClick();
+            ((ContextMenuStrip)typeof(PopupFormControler).GetField("m_Menu", Private).GetValue(controler)).Items[0].PerformClick();
+            Raise(controler.PopupForm.Controls.OfType<TextBox>().Single(), "OnKeyDown", new KeyEventArgs(Keys.Escape));
+        }
+
+        [Fact]
+        public void Zone_AnEscapedPopupLeavesTheBoxShowingWhatTheSearchUses()
+        {
+            Pick("btxtZona", "m_ZoniPopup", "Индустриска зона С");
+            EscapeAll("pfcZona");
+            Assert.Equal("Индустриска зона Север", Find("btxtZona").Text);
+            Assert.Equal(new[] { "11/1" }, Search());
+
+            Find("btxtZona").Text = "";
+            EscapeAll("pfcZona");
+            Assert.Equal("", Find("btxtZona").Text);
+            Assert.Equal(3, Search().Length);
+        }
+
         [Fact]
         public void Municipality_PickedThroughItsPopup()
         {

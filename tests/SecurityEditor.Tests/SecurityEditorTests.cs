@@ -277,5 +277,36 @@ namespace SecurityEditor.Tests
             EditorFixture.Modal<Form>(() => Press("m_CommandsLica", "lblDelete"), null);
             Assert.Empty(PeroSees());
         }
+
+        /// <summary>
+        /// The entries under Options in the menu that marko gets at a start.
+        /// </summary>
+        private static string[] MarkoOptions()
+        {
+            EditorFixture.LogIn("marko");
+            try
+            {
+                MenuService menu = new MenuService();
+                menu.AddMenuCommand(typeof(OptionsMeni).Assembly);
+                menu.AddMenuCommand(typeof(OptionsMeniSecurutyEditor).Assembly);
+                return ((ToolStripMenuItem)menu.MenuStrip.Items["welvaLix\\Options\\"]).DropDownItems.Cast<ToolStripItem>().Select(i => i.Name).ToArray();
+            }
+            finally
+            {
+                EditorFixture.LogIn("admin");
+            }
+        }
+
+        [Fact]
+        public void SecurityEditorEntry_ShowsOnlyForAGroupWithItsPermission()
+        {
+            Grupa("Opcii");
+            AddPermissions("welvaLix\\Option\\");
+            AddLica("marko");
+            Assert.Empty(MarkoOptions());
+
+            AddPermissions("welvaLix\\Options\\SecurityEditor\\");
+            Assert.Equal(new[] { "welvaLix\\Options\\SecurutyEditor\\" }, MarkoOptions());
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace ZalmeDor.Controls.Popup
     /// <summary>
     /// A borderless drop-down under ParentControl with a filter box and a grid. Typing in the box
     /// calls ApplyFilter; Enter or a double click accepts the row, Escape or leaving the window
-    /// cancels.
+    /// cancels and gives ParentControl back the text it had when the popup opened.
     /// </summary>
     public class oXPopupForm : Form
     {
@@ -17,6 +17,7 @@ namespace ZalmeDor.Controls.Popup
         private string m_ValueMember = "";
         private string m_DataMember = "";
         private string m_FilterProperty;
+        private string m_ParentText;
         private bool m_Initialized;
         private bool m_Filling;
         private readonly TextBox m_Filter;
@@ -122,6 +123,7 @@ namespace ZalmeDor.Controls.Popup
                 return;
 
             m_FilterProperty = dataPropertyName;
+            m_ParentText = m_ParentControl == null ? "" : m_ParentControl.Text;
             m_Filling = true;
             m_Filter.Text = expresion ?? "";
             m_Filling = false;
@@ -171,6 +173,8 @@ namespace ZalmeDor.Controls.Popup
         private void Grid_Cancel(object sender, EventArgs e)
         {
             this.Hide();
+            if (m_ParentControl != null)
+                m_ParentControl.Text = m_ParentText;
             if (Cancel != null)
                 Cancel(this, new PopupFormEventArgs());
         }
