@@ -204,14 +204,18 @@ namespace welvaLix.KatastarskiParceli
         }
 
         /// <summary>
-        /// Back to browsing: the owner edit is dropped and the parcel is shown again with its
-        /// stored outline. Also runs during construction, before the rules and Parcela exist.
+        /// Back to browsing: the owner edit is dropped and the parcel is shown again as it is
+        /// stored, read back with its owners (none that is not stored). Also runs during
+        /// construction, before the rules and Parcela exist.
         /// </summary>
         void m_EditNavigate_EditCancel(object sender, EventArgs e)
         {
             IsDirty = false;
             m_SmenetSopstvenik = false;
             m_EditNavigateSopstvenici.CancelEdit(true);
+            CParcela parcela = m_ParceliBindingSource.Current;
+            if (parcela != null)
+                m_ParceliBindingSource.Bind(oXDBProviderManager.DBProviders.GetProvider<IDBParceli>().GetAllParceli().FindAll(p => p.ID == parcela.ID), false);
             DisableKompnents();
             m_ParceliBindingSource_CurrentChanged(this, e);
         }

@@ -29,6 +29,7 @@ namespace SQLDBProvider
             try
             {
                 bool Ime = false;
+                int PostoeckoID = 0;
                 List<CParcela> Sopst = new List<CParcela>();
                 // The lookup is a prefix match (BrojNaKP + "%"), narrowed by cadastral
                 // municipality and zone when those IDs are non-zero. It can return neighbours such
@@ -42,9 +43,7 @@ namespace SQLDBProvider
                         if (s.BrojNaKP == Parcela.BrojNaKP)
                         {
                             Ime = true;
-                            // Taking the stored ID makes UpdateParcela overwrite that existing row
-                            // instead of the caller's ID.
-                            Parcela.ID = s.ID;
+                            PostoeckoID = s.ID;
                             break;
                         }
                     }
@@ -56,6 +55,9 @@ namespace SQLDBProvider
                         DialogResult Result = MessageBox.Show(oXMultiLang.Language.GetString("STR_NeMozamDaDodavamParcelaSoIstKP"), oXMultiLang.Language.GetString("STR_Vnimavaj"), MessageBoxButtons.YesNo);
                         if (Result == DialogResult.Yes)
                         {
+                            // Taking the stored ID makes UpdateParcela overwrite that existing row
+                            // instead of the caller's ID.
+                            Parcela.ID = PostoeckoID;
                             UpdateParcela(Parcela);
                             return;
                         }

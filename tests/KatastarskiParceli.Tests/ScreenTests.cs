@@ -204,6 +204,47 @@ namespace KatastarskiParceli.Tests
             Assert.Equal("Јованов", parcela.Sopstvenici.Single().Prezime);
         }
 
+        /// <summary>
+        /// The area typed and left and an owner deleted, then Cancel: the stored parcel is shown,
+        /// and Edit → Save stores nothing new.
+        /// </summary>
+        [Fact]
+        public void Cancel_ShowsTheStoredParcel_AndTheNextSaveStoresNothingNew()
+        {
+            NewParcel("212", "Петровски");
+            string povrsina = Find("btxtPovrsina").Text;
+
+            Click("cmdParceli", "lblEdit");
+            Find("btxtPovrsina").Text = "5";
+            Raise(Find("btxtPovrsina"), "OnValidated", EventArgs.Empty);
+            Tab("tabPage2");
+            Click("uccmdSopstvenik", "lblDelete");
+            Click("cmdParceli", "lblCancel");
+            Assert.Equal(povrsina, Find("btxtPovrsina").Text);
+            Click("cmdParceli", "lblEdit");
+            Click("cmdParceli", "lblSave");
+
+            Assert.Equal(1250f, Stored("212").Povrsina);
+            Assert.Equal("Петровски", Stored("212").Sopstvenici.Single().Prezime);
+        }
+
+        /// <summary>
+        /// A new parcel with a stored number, the overwrite answered No: no parcel is shown, and
+        /// after Edit → Save the stored parcel still has its owner.
+        /// </summary>
+        [Fact]
+        public void NewWithAStoredNumber_AnsweredNo_CannotOverwriteIt()
+        {
+            NewParcel("213", "Петровски");
+
+            ScreenFixture.Modal<Form>(() => NewParcel("213"), null, "No");
+            Assert.Null(Field<BindingSource>("m_ParceliBindingSource").Current);
+            Click("cmdParceli", "lblEdit");
+            Click("cmdParceli", "lblSave");
+
+            Assert.Equal("Петровски", Stored("213").Sopstvenici.Single().Prezime);
+        }
+
         [Fact]
         public void FoundByPropertySheet()
         {

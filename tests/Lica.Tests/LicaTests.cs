@@ -142,7 +142,10 @@ namespace Lica.Tests
     [Collection("Lica")]
     public class ChangePasswordTests
     {
-        private static string[] ChangePassword(CLice lice, string nova, string potvrda)
+        /// <summary>
+        /// Types each pair of entries (new, confirmation) and presses OK after each.
+        /// </summary>
+        private static string[] ChangePassword(CLice lice, params string[] unosi)
         {
             IDialogContent content = CIDEDialogFcatory.Factory.Build("IChangeLicePassword", new object[] { lice });
             Assert.Same(lice, ((IChangeLicePassword)content).Lice);
@@ -150,9 +153,12 @@ namespace Lica.Tests
             {
                 return Modal<WorkspaceDialog>(() => dialog.ShowWorkspaceDialog(null), _ =>
                 {
-                    content.Control.Controls["txtNovaLozinka"].Text = nova;
-                    content.Control.Controls["txtPotvrdaLozinka"].Text = potvrda;
-                    dialog.PreformClick(WorkspaceDialogButtons.OK);
+                    for (int i = 0; i < unosi.Length; i += 2)
+                    {
+                        content.Control.Controls["txtNovaLozinka"].Text = unosi[i];
+                        content.Control.Controls["txtPotvrdaLozinka"].Text = unosi[i + 1];
+                        dialog.PreformClick(WorkspaceDialogButtons.OK);
+                    }
                 }).ToArray();
             }
         }
@@ -168,15 +174,18 @@ namespace Lica.Tests
             Assert.Equal("nova", DB.GetLice("lozinka").Password);
         }
 
+        /// <summary>
+        /// The refusal keeps the dialog open, so the next two equal entries are stored through it.
+        /// </summary>
         [Fact]
-        public void TwoDifferentEntries_AreRefused()
+        public void TwoDifferentEntries_AreRefused_AndTheDialogStaysOpen()
         {
             CLice lice = new CLice { Lice = "razlicni", LiceIme = "R", Jazik = "MK", Aktivno = "D", Password = "stara" };
             DB.SnimiLice(lice);
 
-            Assert.Equal(new[] { "STR_ChangeLicePassword" }, ChangePassword(lice, "nova", "druga"));
+            Assert.Equal(new[] { "STR_ChangeLicePassword" }, ChangePassword(lice, "a", "b", "c", "c"));
 
-            Assert.Equal("stara", DB.GetLice("razlicni").Password);
+            Assert.Equal("c", DB.GetLice("razlicni").Password);
         }
     }
 }

@@ -51,14 +51,19 @@ namespace Services.Tests
         }
 
         /// <summary>
-        /// Runs the navigator command; in the item dialog it types opis and presses the button.
+        /// Runs the navigator command; in the item dialog it types opis and presses the button,
+        /// leaving the text box as a click does.
         /// </summary>
         private void InDialog(MethodInvoker command, string opis, string button)
         {
             ServicesFixture.Modal<WorkspaceDialog>(() => command(), dialog =>
             {
-                dialog.Controls.OfType<SmetkaGUI>().Single().txtOpis.Text = opis;
-                dialog.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+                TextBox txtOpis = dialog.Controls.OfType<SmetkaGUI>().Single().txtOpis;
+                Button kopce = dialog.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == button);
+                txtOpis.Focus();
+                txtOpis.Text = opis;
+                kopce.Focus();
+                kopce.PerformClick();
             });
         }
 
@@ -116,6 +121,16 @@ namespace Services.Tests
 
             Assert.Equal(new[] { "nova" }, Opisi());
             Assert.False(m_Editor.StavkiNavigate.IsEditMode);
+        }
+
+        [Fact]
+        public void Edit_Close_LeavesTheItemAsItWas()
+        {
+            m_Editor.AddStavka(new CSmetka { Opis = "stara" });
+
+            InDialog(m_Editor.StavkiNavigate.BeginEdit, "nova", "STR_Close");
+
+            Assert.Equal(new[] { "stara" }, Opisi());
         }
 
         [Fact]

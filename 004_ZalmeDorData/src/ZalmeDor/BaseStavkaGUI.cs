@@ -1,6 +1,8 @@
 namespace ZalmeDor
 {
 	using System;
+	using System.Collections.Generic;
+	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
 		using ZalmeDor.GUI ;
@@ -19,6 +21,8 @@ namespace ZalmeDor
 
         protected ZalmeDor.Data.DokumentEditor<TDokument, TStavka> m_DokumentEditor = null ;
 		protected IWorkspaceDialog                                m_Dialog        = null ;
+		// The edited item's values as they were before the edit.
+		private Dictionary<PropertyDescriptor, object>             m_Staro         = new Dictionary<PropertyDescriptor, object>();
 		
 		protected override void Dispose( bool disposing )
 		{
@@ -213,6 +217,8 @@ namespace ZalmeDor
 
 	    public virtual bool EditStavka()
 		{
+			foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(m_DokumentEditor.CurrentStavka))
+				if (!p.IsReadOnly) m_Staro[p] = p.GetValue(m_DokumentEditor.CurrentStavka);
 			Editing();
 			return true ;
 		}
@@ -289,7 +295,12 @@ namespace ZalmeDor
 					e.Cancel = this.DokumentEditor.StavkiNavigate.IsNew || this.DokumentEditor.StavkiNavigate.IsEditMode;
 				}
 				else
+				{
+					// The bound controls may already have written into the item; its old values go back.
+					foreach (KeyValuePair<PropertyDescriptor, object> p in m_Staro)
+						p.Key.SetValue(this.DokumentEditor.CurrentStavka, p.Value);
 					this.DokumentEditor.StavkiNavigate.CancelEdit();
+				}
 			}
 		}
 	}

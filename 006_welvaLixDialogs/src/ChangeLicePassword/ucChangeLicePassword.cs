@@ -68,6 +68,7 @@ namespace welvaLix.Dialogs.ChangeLicePassword
             {
                 MessageBox.Show(this, Language.GetString("STR_Password_NotEqual"), Text,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                e.Cancel = true;
                 return;
             }
 
