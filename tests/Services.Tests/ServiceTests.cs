@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
 using System.Windows.Forms;
 using welvaLix.Data;
 using welvaLix.DatabaseProviders;
@@ -7,6 +10,7 @@ using welvaLix.Printing;
 using Xunit;
 using ZalmeDor;
 using ZalmeDor.Controls;
+using ZalmeDor.UpdateNewVersion;
 
 namespace Services.Tests
 {
@@ -85,6 +89,41 @@ namespace Services.Tests
             ServicesFixture.Modal<frmSpisok>(
                 () => ServicesFixture.Service<IPrintService>().PrintSpisokParceli(new List<CParcela>()),
                 form => form.Close());
+        }
+    }
+
+    [Collection("Services")]
+    public class UpdateTests
+    {
+        /// <summary>
+        /// A newer build of the program in the update folder, Yes: the installed file, held open as
+        /// the running program holds its own, is replaced, so what is open stays the old build.
+        /// </summary>
+        [Fact]
+        public void Update_ReplacesTheInstalledFileWhileItIsOpen()
+        {
+            string folder = Path.GetFullPath(ConfigurationManager.AppSettings["UpdateFolder"]);
+            string name = Path.GetFileName(Application.ExecutablePath);
+            string update = Path.Combine(folder, name);
+            string installed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+            Directory.CreateDirectory(folder);
+            File.Copy(Application.ExecutablePath, update, true);
+            File.SetLastWriteTimeUtc(update, DateTime.UtcNow.AddHours(1));
+            File.WriteAllText(installed, "old");
+            try
+            {
+                using (StreamReader open = new StreamReader(new FileStream(installed, FileMode.Open, FileAccess.Read, FileShare.Read | FileShare.Delete)))
+                {
+                    Assert.Equal(2, ServicesFixture.Modal<Form>(oXNewVersion.Get, null, "Yes").Count);
+                    Assert.Equal("old", open.ReadToEnd());
+                }
+                Assert.Equal(File.ReadAllBytes(update), File.ReadAllBytes(installed));
+            }
+            finally
+            {
+                File.Delete(installed);
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

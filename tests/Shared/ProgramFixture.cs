@@ -66,9 +66,9 @@ namespace Welvalix.Tests
         }
 
         /// <summary>
-        /// Runs action; each message box it opens is answered with the button named answer, and
-        /// step runs once on the first visible dialog of type D. A step that throws closes the
-        /// dialog and fails the test. Returns the boxes' captions.
+        /// Runs action; each message box it opens is answered with the button named answer (a box
+        /// without one, with its first button), and step runs once on the first visible dialog of
+        /// type D. A step that throws closes the dialog and fails the test. Returns the boxes' captions.
         /// </summary>
         public static List<string> Modal<D>(Action action, Action<D> step, string answer = "OK") where D : Form
         {
@@ -85,7 +85,7 @@ namespace Welvalix.Tests
                 {
                     texts.Add(box.Text);
                     timer.Stop();
-                    box.BeginInvoke((Action)(() => box.Controls.OfType<Button>().First(b => b.Text == answer).PerformClick()));
+                    box.BeginInvoke((Action)(() => box.Controls.OfType<Button>().OrderBy(b => b.Text != answer).First().PerformClick()));
                     timer.Start();
                 }
                 else if (step != null && dialog != null)

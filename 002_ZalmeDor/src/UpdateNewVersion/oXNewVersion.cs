@@ -7,8 +7,8 @@ namespace ZalmeDor.UpdateNewVersion
 {
     /// <summary>
     /// Help > Update: looks in the update folder that the "UpdateFolder" setting names for a newer
-    /// build of the program and, when the user agrees, copies it over the installed one for the
-    /// next start.
+    /// build of the program and, when the user agrees, puts it in place of the installed one for
+    /// the next start.
     /// </summary>
     public static class oXNewVersion
     {
@@ -29,8 +29,12 @@ namespace ZalmeDor.UpdateNewVersion
                 return;
 
             string target = AppDomain.CurrentDomain.BaseDirectory;
+            // The running program keeps its own files open: each is replaced, not written into.
             foreach (string file in Directory.GetFiles(folder))
-                File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+            {
+                File.Delete(Path.Combine(target, Path.GetFileName(file)));
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
+            }
             MessageBox.Show("Новата верзија е инсталирана и ќе се користи при следното стартување.");
         }
 
