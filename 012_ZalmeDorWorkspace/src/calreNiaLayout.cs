@@ -81,10 +81,16 @@ namespace ZalmeDor.Workspace
             content.Dispose();
             content = null;
 
-			// If pages remain, the first one is selected. If none remain, ActivWindow is cleared,
-			// which raises ActivWindowChanged.
+			// If pages remain, the first one is selected, shown and active (Mono raises no
+			// SelectedIndexChanged when the selected first page goes). If none remain, ActivWindow
+			// is cleared, which raises ActivWindowChanged.
 			if(m_TabControl.TabPages.Count > 0)
+            {
                 m_TabControl.SelectedIndex = 0;
+                SelectedWindowTabPage.Show();
+                if (ActivWindow != SelectedWindowTabPage.FrmWindow)
+                    ActivWindow = SelectedWindowTabPage.FrmWindow;
+            }
 			else
 				ActivWindow = null;
 		}

@@ -94,5 +94,27 @@ namespace Workspace.Tests
             Assert.True(content.IsDisposed);
             workspace.Dispose();
         }
+
+        [Fact]
+        public void ClosingTheFirstTabShowsTheNextOneAndMakesItActive()
+        {
+            MenuService menu = new MenuService();
+            frmWorkspace workspace = new frmWorkspace(menu.MenuStrip);
+            calreNiaSingleton.WorkSpace = workspace;
+            workspace.Show();
+            IWorkspaceWindow[] windows = new IWorkspaceWindow[3];
+            for (int i = 0; i < windows.Length; i++)
+            {
+                BaseWindowContent content = new BaseWindowContent();
+                windows[i] = workspace.ShowView(content);
+                content.WorkspaceWindow = windows[i];
+            }
+
+            windows[0].CloseWindow();
+
+            Assert.Same(windows[1], workspace.ActivWindow);
+            Assert.True(((Form)windows[1]).Visible);
+            workspace.Dispose();
+        }
     }
 }
