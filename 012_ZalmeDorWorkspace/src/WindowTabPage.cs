@@ -64,6 +64,7 @@ namespace ZalmeDor.Workspace
                     m_FrmWindow.TopLevel = false;
                     m_FrmWindow.WindowState = FormWindowState.Normal;
                     m_FrmWindow.Dock = DockStyle.Fill;
+                    m_FrmWindow.ShowInTaskbar = false;
                     this.Controls.Add(m_FrmWindow);
                     m_FrmWindow.Show();
                     IsFullScreen = false;
@@ -72,9 +73,11 @@ namespace ZalmeDor.Workspace
                 {
                     m_FrmWindow.Visible = false;
                     // The page holds only the form. It is detached first, since a form with a
-                    // parent cannot become top-level.
+                    // parent cannot become top-level. Mono keeps the detached form's window out
+                    // of sight until a new handle is made, which a change of ShowInTaskbar does.
                     this.Controls.Clear();
                     m_FrmWindow.TopLevel = true;
+                    m_FrmWindow.ShowInTaskbar = true;
                     m_FrmWindow.TopMost = true;
                     m_FrmWindow.WindowState = FormWindowState.Maximized;
                     m_FrmWindow.Show();
