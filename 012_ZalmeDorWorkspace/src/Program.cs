@@ -23,6 +23,7 @@ namespace ZalmeDor.Workspace
         public static void Main()
         {
             Application.EnableVisualStyles();
+            Impersonate.LoginUser.ImpersonateUser();
 
             string connectionString = ConfigurationManager.AppSettings["ConnectionString"];
             SqlConnection connection = new SqlConnection(connectionString);

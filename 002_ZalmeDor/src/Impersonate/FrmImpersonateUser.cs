@@ -48,7 +48,6 @@ namespace ZalmeDor.Impersonate
         {
             if (LoginUser.ImpersonateUser(txtUser.Text, txtPassword.Text))
             {
-                LoginUser.SaveUserToRegisry(txtUser.Text, txtPassword.Text);
                 MessageBox.Show("Програмата работи како корисникот " + txtUser.Text + ".");
                 this.DialogResult = DialogResult.OK;
             }

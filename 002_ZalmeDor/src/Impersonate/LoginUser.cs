@@ -77,6 +77,8 @@ namespace ZalmeDor.Impersonate
                 return false;
             }
 
+            // The signed-in user is remembered while the program still runs as the user who started it.
+            SaveUserToRegisry(userName, userPassword);
 
             WindowsIdentity newWindowsIdentity;
             try
@@ -241,7 +243,7 @@ namespace ZalmeDor.Impersonate
                 gRKey.SetValue(STR_REG_Username, userName);
                 string encryptPass = Encrypt(userPassword);
                 gRKey.SetValue(STR_REG_Password, encryptPass);
-
+                gRKey.Flush();
             }
             catch (Exception ex)
             {
