@@ -79,6 +79,7 @@ namespace SQLDBProvider
             }
             catch (Exception ex)
             {
+               reader.Close();
                throw ex;
             }
 
@@ -257,11 +258,10 @@ namespace SQLDBProvider
             SqlTransaction trans = Connection.BeginTransaction(IsolationLevel.Serializable);
             try
             {
-                // ExecuteNonQuery runs before the command is given the transaction. If the
-                // connection already has a pending transaction, ADO.NET throws here, and the catch
-                // rolls back and rethrows.
-                command.ExecuteNonQuery();
+                // The command is given the transaction before it runs, as ADO.NET requires on a
+                // connection with a pending transaction; a failure rolls back and rethrows.
                 command.Transaction = trans;
+                command.ExecuteNonQuery();
                 trans.Commit();
 
             }

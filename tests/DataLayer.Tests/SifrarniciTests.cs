@@ -115,6 +115,18 @@ namespace DataLayer.Tests
         }
 
         [Fact]
+        public void SaveDefaultConfig_StoresANewSetting()
+        {
+            IConfigObject config = P<IDBConfigProvider>().GetConfig("TUZBA_ARH_BR");
+            config.ImeID = "NOV_DEFAULT";
+            config.DefaultVrednost = "7";
+
+            ((SQLDBProvider.CDBConfigProvider)P<IDBConfigProvider>()).SaveDefaultConfig(config);
+
+            Assert.Equal("7", P<IDBConfigProvider>().GetConfig("NOV_DEFAULT").Vrednost);
+        }
+
+        [Fact]
         public void DokumentNumber_CountsUpInASerializableTransaction()
         {
             IDBDokumentNumber broevi = P<IDBDokumentNumber>();
