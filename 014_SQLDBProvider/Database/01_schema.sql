@@ -2,7 +2,7 @@
 -- with the column types its readers expect (real where GetFloat reads, int where (int) casts,
 -- bit, uniqueidentifier, image). Plain T-SQL; run with sqlcmd or any tool that splits at GO.
 -- No IDENTITY columns: the code computes every numeric ID as MAX(ID)+1.
--- No foreign keys: the code writes 0 or -1 for "none" and saves owners before their parcel.
+-- No foreign keys: the code writes 0 or -1 for "none".
 
 -- Cadastral parcels (CDBParceli).
 CREATE TABLE tblParcela (

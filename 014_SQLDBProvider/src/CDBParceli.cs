@@ -93,9 +93,6 @@ namespace SQLDBProvider
                 comm.Parameters.Add("@KatKlasaID", SqlDbType.Int).Value= Parcela.KatKlasa.ID;
                 comm.Parameters.Add("@Opis", SqlDbType.NVarChar).Value= Parcela.Opis;
                 comm.Parameters.Add("@Koordinati", SqlDbType.NVarChar).Value= Parcela.Koordinati;
-                // Owners are written under novoID at this point, before the parcel row itself is
-                // inserted by ExecuteNonQuery below.
-                IDBSopst.SnimiSopstvenici(Parcela.Sopstvenici, novoID);
                 comm.Parameters.Add("@tipSopstvenost", SqlDbType.Int).Value = Parcela.TipSopstvenost;
                 comm.Parameters.Add("@Pat", SqlDbType.Int).Value = (int)Parcela.Pat;
                 comm.Parameters.Add("@PatKategorijaID", SqlDbType.Int).Value = Parcela.PatKategorijaID.ID;
@@ -118,6 +115,9 @@ namespace SQLDBProvider
                 comm.Parameters.Add("@BrImotenList", SqlDbType.NVarChar).Value= Parcela.ImotenList;
                 comm.Parameters.Add("@NivoPlaniraweID", SqlDbType.Int).Value = Parcela.NivoPlanirawe.ID;
                 comm.ExecuteNonQuery();
+                // Owners are written under novoID only after the parcel row itself is inserted, so
+                // a failed insert leaves no owners behind for the next parcel to get this ID.
+                IDBSopst.SnimiSopstvenici(Parcela.Sopstvenici, novoID);
             }
             catch (Exception exc)
             {
@@ -856,7 +856,7 @@ namespace SQLDBProvider
             Command.Connection = CreateConnection();
             Command.CommandText = "SELECT * FROM tblSlikiZoni WHERE ZonaID=@ZonaID";
             Command.Parameters.Add("@ZonaID", SqlDbType.Int).Value = ZonaID;
-            SDR = new SafeDataReader(Command.ExecuteReader());
+            SDR = new SafeDataReader(Command.ExecuteReader(CommandBehavior.CloseConnection));
             try
             {
                 // If a zone has several picture rows, the last non-null one read wins.
@@ -867,17 +867,19 @@ namespace SQLDBProvider
                         Imag = (byte[])SDR["Slika"];
                     }
                 }
+                SDR.Close();
             }
             catch
             {
                 SDR.Dispose();
+                throw;
             }
             return Imag;
         }
 
         /// <summary>
-        /// Always inserts a new row, even when the zone already has a picture. Exceptions are
-        /// caught and ignored, so the caller cannot tell if it failed.
+        /// Always inserts a new row, even when the zone already has a picture. A failed insert
+        /// reaches the caller as its exception.
         /// </summary>
         public void SnimiSlikaZona(byte[] Slika, int ZonaID)
         {
@@ -890,8 +892,14 @@ namespace SQLDBProvider
                 Command.Parameters.Add("@ZonaID", SqlDbType.Int).Value = ZonaID;
                 Command.ExecuteNonQuery();
             }
-            catch
-            { }
+            catch (Exception exc)
+            {
+                throw exc;
+            }
+            finally
+            {
+                Command.Connection.Close();
+            }
         }
 
         /// <summary>
@@ -900,10 +908,10 @@ namespace SQLDBProvider
         /// </summary>
         public void UpdateSlikaZona(byte[] Slika, int ZonaID)
         {
+            SqlCommand Command = new SqlCommand();
+            Command.Connection = CreateConnection();
             try
             {
-                SqlCommand Command = new SqlCommand();
-                Command.Connection = CreateConnection();
                 Command.CommandText = "UPDATE tblSlikiZoni SET ZonaID=@ZonaID,Slika=@Slika WHERE ZonaID=@ZonaID ";
                 Command.Parameters.Add("@ZonaID", SqlDbType.Int).Value = ZonaID;
                 Command.Parameters.Add("@Slika", SqlDbType.Image).Value = Slika;
@@ -912,6 +920,10 @@ namespace SQLDBProvider
             catch (Exception exc)
             {
                 throw exc;
+            }
+            finally
+            {
+                Command.Connection.Close();
             }
         }
 #endregion

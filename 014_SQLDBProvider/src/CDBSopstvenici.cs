@@ -15,6 +15,9 @@ namespace SQLDBProvider
     /// </summary>
     public class CDBSopstvenici : BaseSQLDBProvider, IDBSopstvenici
     {
+        // While SnimiSopstvenici runs, its transaction on the shared Connection: the delete, the
+        // new IDs and the inserts all run in it. Null otherwise.
+        SqlTransaction m_Transaction = null;
 
         #region IDBSopstvenici Members
 
@@ -31,13 +34,13 @@ namespace SQLDBProvider
         public bool DeleteSopstveniciNaParcela(int IDParcela)
         {
             SqlCommand cmd = new SqlCommand();
-            cmd.Connection = this.CreateConnection();
+            cmd.Connection = this.Connection;
+            cmd.Transaction = m_Transaction;
             try
             {
                 cmd.CommandText = "DELETE FROM tblSopstvenici WHERE ParcelaID=@ID ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = IDParcela;
                 cmd.ExecuteNonQuery();
-                cmd.Connection.Close();
             }
             catch (Exception ex)
             {
@@ -54,46 +57,63 @@ namespace SQLDBProvider
         /// </summary>
         public void SnimiSopstvenici(List<CSopstvenikParcela> Sopstvenici, int ParcelaID) 
         {
-            // The delete must run before the inserts; if the order were reversed, the new rows
-            // would be wiped out along with the old ones.
-            bool IsSnimiOk = DeleteSopstveniciNaParcela(ParcelaID);
-            if (IsSnimiOk)
+            // The delete and the inserts run in one transaction, so a failed insert rolls the
+            // delete back and the parcel keeps its old owners.
+            m_Transaction = this.Connection.BeginTransaction();
+            try
             {
-                SqlCommand cmd;
-                int NSopID;
-                foreach (CSopstvenikParcela sopstvenik in Sopstvenici)
+                // The delete must run before the inserts; if the order were reversed, the new rows
+                // would be wiped out along with the old ones.
+                bool IsSnimiOk = DeleteSopstveniciNaParcela(ParcelaID);
+                if (IsSnimiOk)
                 {
-                    try
+                    SqlCommand cmd;
+                    int NSopID;
+                    foreach (CSopstvenikParcela sopstvenik in Sopstvenici)
                     {
-                        cmd = new SqlCommand();
-                        cmd.Connection = this.CreateConnection();
-                        // The new ID is read just before each insert, so owners added one after
-                        // another in this loop get consecutive IDs. Example: with MAX(ID) = 12,
-                        // three owners get 13, 14 and 15.
-                        NSopID = this.ZemiNovID();
-                        cmd.CommandText = "INSERT INTO tblSopstvenici (ID,Prezime,Ime,firma,adresa,telefon,prodazba,cena,ParcelaID,EMBG,KontaktLice ) VALUES (@ID,@Prezime,@Ime,@firma,@adresa,@telefon,@prodazba,@cena,@ParcelaID,@EMBG,@KontaktLice) ";
-                        cmd.Parameters.Add("@ID", SqlDbType.Int).Value = NSopID;
-                        cmd.Parameters.Add("@Prezime", SqlDbType.NVarChar).Value = sopstvenik.Prezime;
-                        cmd.Parameters.Add("@Ime", SqlDbType.NVarChar).Value = sopstvenik.Ime;
-                        cmd.Parameters.Add("@firma", SqlDbType.NVarChar).Value = sopstvenik.Firma;
-                        cmd.Parameters.Add("@adresa", SqlDbType.NVarChar).Value = sopstvenik.Adresa;
-                        cmd.Parameters.Add("@telefon", SqlDbType.NVarChar).Value = sopstvenik.Telefon;
-                        cmd.Parameters.Add("@prodazba", SqlDbType.Bit).Value = sopstvenik.Prodazba;
-                        cmd.Parameters.Add("@cena", SqlDbType.Float).Value = sopstvenik.Cena;
-                        // The parcel ID comes from the method argument, not from the owner object,
-                        // so every row is attached to the parcel being saved.
-                        cmd.Parameters.Add("@ParcelaID", SqlDbType.Int).Value = ParcelaID;
-                        cmd.Parameters.Add("@EMBG", SqlDbType.NVarChar).Value = sopstvenik.EMBG;
-                        cmd.Parameters.Add("@KontaktLice", SqlDbType.NVarChar).Value = sopstvenik.Kontakt;
-                        cmd.ExecuteNonQuery();
-                        cmd.Connection.Close();
+                        try
+                        {
+                            cmd = new SqlCommand();
+                            cmd.Connection = this.Connection;
+                            cmd.Transaction = m_Transaction;
+                            // The new ID is read just before each insert, so owners added one after
+                            // another in this loop get consecutive IDs. Example: with MAX(ID) = 12,
+                            // three owners get 13, 14 and 15.
+                            NSopID = this.ZemiNovID();
+                            cmd.CommandText = "INSERT INTO tblSopstvenici (ID,Prezime,Ime,firma,adresa,telefon,prodazba,cena,ParcelaID,EMBG,KontaktLice ) VALUES (@ID,@Prezime,@Ime,@firma,@adresa,@telefon,@prodazba,@cena,@ParcelaID,@EMBG,@KontaktLice) ";
+                            cmd.Parameters.Add("@ID", SqlDbType.Int).Value = NSopID;
+                            cmd.Parameters.Add("@Prezime", SqlDbType.NVarChar).Value = sopstvenik.Prezime;
+                            cmd.Parameters.Add("@Ime", SqlDbType.NVarChar).Value = sopstvenik.Ime;
+                            cmd.Parameters.Add("@firma", SqlDbType.NVarChar).Value = sopstvenik.Firma;
+                            cmd.Parameters.Add("@adresa", SqlDbType.NVarChar).Value = sopstvenik.Adresa;
+                            cmd.Parameters.Add("@telefon", SqlDbType.NVarChar).Value = sopstvenik.Telefon;
+                            cmd.Parameters.Add("@prodazba", SqlDbType.Bit).Value = sopstvenik.Prodazba;
+                            cmd.Parameters.Add("@cena", SqlDbType.Float).Value = sopstvenik.Cena;
+                            // The parcel ID comes from the method argument, not from the owner object,
+                            // so every row is attached to the parcel being saved.
+                            cmd.Parameters.Add("@ParcelaID", SqlDbType.Int).Value = ParcelaID;
+                            cmd.Parameters.Add("@EMBG", SqlDbType.NVarChar).Value = sopstvenik.EMBG;
+                            cmd.Parameters.Add("@KontaktLice", SqlDbType.NVarChar).Value = sopstvenik.Kontakt;
+                            cmd.ExecuteNonQuery();
 
-                    }
-                    catch (Exception ex)  
-                    {
-                        throw ex;
+                        }
+                        catch (Exception ex)  
+                        {
+                            throw ex;
+                        }
                     }
                 }
+                m_Transaction.Commit();
+            }
+            catch
+            {
+                m_Transaction.Rollback();
+                throw;
+            }
+            finally
+            {
+                m_Transaction.Dispose();
+                m_Transaction = null;
             }
         }
 
@@ -111,23 +131,29 @@ namespace SQLDBProvider
             // SafeDataReader wraps the raw reader, and the fields are read through its typed
             // getters by column name.
             SafeDataReader rdr = new SafeDataReader(cmd.ExecuteReader(CommandBehavior.CloseConnection));
-            while (rdr.Read())
+            try
             {
-                OSop = new CSopstvenikParcela();
-                OSop.Adresa = rdr.GetString("Adresa");
-                OSop.Cena = rdr.GetFloat("Cena");
-                OSop.EMBG = rdr.GetString("EMBG");
-                OSop.Firma = rdr.GetString("Firma");
-                OSop.ID = rdr.GetInt32("ID");
-                OSop.Ime = rdr.GetString("Ime");
-                OSop.Kontakt = rdr.GetString("KontaktLice");
-                OSop.ParcelaID = rdr.GetInt32("ParcelaID");
-                OSop.Prezime = rdr.GetString("Prezime");
-                OSop.Prodazba = rdr.GetBoolean("Prodazba");
-                OSop.Telefon = rdr.GetString("Telefon");
-                Sopstvenici.Add(OSop);
-            }            
-            rdr.Close();
+                while (rdr.Read())
+                {
+                    OSop = new CSopstvenikParcela();
+                    OSop.Adresa = rdr.GetString("Adresa");
+                    OSop.Cena = rdr.GetFloat("Cena");
+                    OSop.EMBG = rdr.GetString("EMBG");
+                    OSop.Firma = rdr.GetString("Firma");
+                    OSop.ID = rdr.GetInt32("ID");
+                    OSop.Ime = rdr.GetString("Ime");
+                    OSop.Kontakt = rdr.GetString("KontaktLice");
+                    OSop.ParcelaID = rdr.GetInt32("ParcelaID");
+                    OSop.Prezime = rdr.GetString("Prezime");
+                    OSop.Prodazba = rdr.GetBoolean("Prodazba");
+                    OSop.Telefon = rdr.GetString("Telefon");
+                    Sopstvenici.Add(OSop);
+                }            
+            }
+            finally
+            {
+                rdr.Close();
+            }
             return Sopstvenici;
         }
         
@@ -145,6 +171,7 @@ namespace SQLDBProvider
 
             SqlCommand cmdNID = new SqlCommand();
             cmdNID.Connection = this.Connection;
+            cmdNID.Transaction = m_Transaction;
             cmdNID.CommandText = "SELECT MAX(ID)FROM tblSopstvenici";
             object objID = cmdNID.ExecuteScalar();
             // MAX over an empty table yields NULL. Its text form is empty, which is why that case

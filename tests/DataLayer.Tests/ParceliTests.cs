@@ -79,6 +79,30 @@ namespace DataLayer.Tests
             Assert.Equal(20, P<IDBParceli>().GetAllParceliPoDelString(opstina.ID, 0, "M").Count);
         }
 
+        /// <summary>A parcel whose insert fails (here: no number) leaves no owners under its ID.</summary>
+        [Fact]
+        public void SnimiParcela_FailedInsertWritesNoOwners()
+        {
+            CKatastarskaOpstina opstina = NovaOpstina("PF");
+            Assert.ThrowsAny<System.Exception>(() => NovaParcela(opstina, null));
+
+            int novoID = P<IDBParceli>().GetAllParceli().Select(p => p.ID).DefaultIfEmpty().Max() + 1;
+            Assert.Empty(P<IDBSopstvenici>().BarajSopstveniciNaKP(novoID));
+        }
+
+        /// <summary>Each picture call opens a connection of its own; left open, they used up the pool of 100.</summary>
+        [Fact]
+        public void SlikaZona_SavedUpdatedAndReadMoreTimesThanThePoolHolds()
+        {
+            SQLDBProvider.CDBParceli parceli = (SQLDBProvider.CDBParceli)P<IDBParceli>();
+            for (byte i = 0; i < 200; i++)
+            {
+                parceli.SnimiSlikaZona(new byte[] { 1 }, 2);
+                parceli.UpdateSlikaZona(new byte[] { 2, i }, 2);
+                Assert.Equal(new byte[] { 2, i }, parceli.GetSlika(2));
+            }
+        }
+
         [Fact]
         public void UpdateParcela_ReplacesFieldsAndOwners()
         {
