@@ -248,12 +248,12 @@ namespace SQLDBProvider
             CKlasiKatastar k = new CKlasiKatastar();
             SqlDataReader read;
 
+            SqlCommand cmd = new SqlCommand();
+            // Uses a new connection from CreateConnection instead of the shared Connection;
+            // closing the reader closes it, and the catch closes it on a failure.
+            cmd.Connection = CreateConnection();
             try
             {
-                SqlCommand cmd = new SqlCommand();
-                // Uses a new connection from CreateConnection instead of the shared Connection;
-                // closing the reader closes it.
-                cmd.Connection = CreateConnection();
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis " +
                     "from tblKatastarSifri where ID like @ID ORDER BY Ime ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = ID;
@@ -271,6 +271,7 @@ namespace SQLDBProvider
             }
             catch (Exception ex)
             {
+                cmd.Connection.Close();
                 throw ex;
             }
 

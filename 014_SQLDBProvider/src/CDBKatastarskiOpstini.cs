@@ -42,9 +42,9 @@ namespace SQLDBProvider
                 sqlCommand2.Parameters.Add("@ID", SqlDbType.Int).Value = ID;
                 // A null property must be DBNull.Value in the parameter, or the command fails
                 // because the value is treated as missing.
-                sqlCommand2.Parameters.Add("@Sifra", SqlDbType.NVarChar).Value = Opstina.Sifra;
-                sqlCommand2.Parameters.Add("@Ime", SqlDbType.NVarChar).Value = Opstina.Ime;
-                sqlCommand2.Parameters.Add("@Opis", SqlDbType.NVarChar).Value = Opstina.Opis;
+                sqlCommand2.Parameters.Add("@Sifra", SqlDbType.NVarChar).Value = (object)Opstina.Sifra ?? DBNull.Value;
+                sqlCommand2.Parameters.Add("@Ime", SqlDbType.NVarChar).Value = (object)Opstina.Ime ?? DBNull.Value;
+                sqlCommand2.Parameters.Add("@Opis", SqlDbType.NVarChar).Value = (object)Opstina.Opis ?? DBNull.Value;
 
                 sqlCommand2.ExecuteNonQuery();
 
@@ -70,9 +70,9 @@ namespace SQLDBProvider
                                           "WHERE ID=@ID ";
 
                 sqlCommand2.Parameters.Add("@ID", SqlDbType.Int).Value = Opstina.ID;
-                sqlCommand2.Parameters.Add("@Sifra", SqlDbType.NVarChar).Value = Opstina.Sifra;
-                sqlCommand2.Parameters.Add("@Ime", SqlDbType.NVarChar).Value = Opstina.Ime;
-                sqlCommand2.Parameters.Add("@Opis", SqlDbType.NVarChar).Value = Opstina.Opis;
+                sqlCommand2.Parameters.Add("@Sifra", SqlDbType.NVarChar).Value = (object)Opstina.Sifra ?? DBNull.Value;
+                sqlCommand2.Parameters.Add("@Ime", SqlDbType.NVarChar).Value = (object)Opstina.Ime ?? DBNull.Value;
+                sqlCommand2.Parameters.Add("@Opis", SqlDbType.NVarChar).Value = (object)Opstina.Opis ?? DBNull.Value;
 
 
                 sqlCommand2.ExecuteNonQuery();
@@ -284,12 +284,12 @@ namespace SQLDBProvider
        {
            // When the ID is not found, the caller gets a new object with default values, not null.
            CKatastarskaOpstina opstina = new CKatastarskaOpstina();
+           SqlCommand sqlCommand2 = new SqlCommand();
+           sqlCommand2.Connection = CreateConnection();
            try
            {
                SqlDataReader rdr;
 
-               SqlCommand sqlCommand2 = new SqlCommand();
-               sqlCommand2.Connection = CreateConnection();
                sqlCommand2.CommandText = "SELECT ID, Sifra, Ime, Opis from tblKatastarskiOpstini where ID like @ID " +
                    "ORDER BY Ime ";
 
@@ -314,6 +314,7 @@ namespace SQLDBProvider
            }
            catch (Exception ex_)
            {
+               sqlCommand2.Connection.Close();
                throw ex_;
            }
 

@@ -245,13 +245,13 @@ namespace SQLDBProvider
         {
             CNivoUrbPlanirawe nivo = new CNivoUrbPlanirawe();
 
+            SqlCommand myCommand = new SqlCommand();
+            // Unlike the other methods this uses a new connection from CreateConnection rather
+            // than the shared Connection; the reader closes it, or the catch on a failure.
+            myCommand.Connection = this.CreateConnection();
             try
             {
                 SqlDataReader myReader;
-                SqlCommand myCommand = new SqlCommand();
-                // Unlike the other methods this uses a new connection from CreateConnection rather
-                // than the shared Connection.
-                myCommand.Connection = this.CreateConnection();
                 myCommand.CommandText = "SELECT ID, Sifra, Ime, Opis " +
                                         "from tblNivoUrbPlanirawe " +
                                         "where ID like @ID " +
@@ -275,6 +275,7 @@ namespace SQLDBProvider
             }
             catch (Exception ex)
             {
+                myCommand.Connection.Close();
                 throw ex;
             }
             return nivo;

@@ -248,11 +248,11 @@ namespace SQLDBProvider
         public CKlasiPatista GetKlasiPoID(int ID)
         {
             CKlasiPatista OKlasa = new CKlasiPatista();
+            SqlCommand cmd = new SqlCommand();
+            cmd.Connection = this.CreateConnection();
             try
             {
                 SqlDataReader rdr;
-                SqlCommand cmd = new SqlCommand();
-                cmd.Connection = this.CreateConnection();
 
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis from tblPatistaKlasi where ID=@ID ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = ID;
@@ -272,6 +272,7 @@ namespace SQLDBProvider
             }
             catch (Exception ex)
             {
+                cmd.Connection.Close();
                 throw ex;
             }
             return OKlasa;

@@ -245,12 +245,12 @@ namespace SQLDBProvider
             CKlasiOpfat k = new CKlasiOpfat();
             SqlDataReader read;
 
+            SqlCommand cmd = new SqlCommand();
+            // Opens a separate connection through CreateConnection; closing the reader
+            // closes it, and the catch closes it on a failure.
+            cmd.Connection = CreateConnection();
             try
             {
-                SqlCommand cmd = new SqlCommand();
-                // Opens a separate connection through CreateConnection; closing the reader
-                // closes it.
-                cmd.Connection = CreateConnection();
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis " +
                     "from tblUrbOpfatSifri where ID like @ID ORDER BY Ime ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = ID;
@@ -268,6 +268,7 @@ namespace SQLDBProvider
             }
             catch (Exception ex)
             {
+                cmd.Connection.Close();
                 throw ex;
             }
 

@@ -206,11 +206,11 @@ namespace SQLDBProvider
         {
             CZona Zona = new CZona();
             List<CZona> Zoni = new List<CZona>();
+            SqlCommand cmd = new SqlCommand();
+            cmd.Connection = this.CreateConnection();
             try
             {
                 SqlDataReader rdr;
-                SqlCommand cmd = new SqlCommand();
-                cmd.Connection = this.CreateConnection();
 
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis, Povrsina, Parceli, Industrija, Pretprijatija,Servisi, Ostanato, Slika from tblZoni WHERE Sifra LIKE @Sifra ORDER BY Ime ";
                 cmd.Parameters.Add("@Sifra", SqlDbType.NVarChar).Value = IDZona;
@@ -242,6 +242,7 @@ namespace SQLDBProvider
             }
             catch (Exception ex)
             {
+                cmd.Connection.Close();
                 throw ex;
             }
             return Zoni;
@@ -255,11 +256,11 @@ namespace SQLDBProvider
         {
             CZona Zona = new CZona();
             List<CZona> Zoni = new List<CZona>();
+            SqlCommand cmd = new SqlCommand();
+            cmd.Connection = this.CreateConnection();
             try
             {
                 SqlDataReader rdr;
-                SqlCommand cmd = new SqlCommand();
-                cmd.Connection = this.CreateConnection();
 
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis, Povrsina, Parceli, Industrija, Pretprijatija,Servisi, Ostanato, Slika from tblZoni WHERE ime LIKE @ime ORDER BY Ime ";
                 cmd.Parameters.Add("@ime", SqlDbType.NVarChar).Value = ImeZona + "%";
@@ -290,6 +291,7 @@ namespace SQLDBProvider
             }
             catch (Exception ex)
             {
+                cmd.Connection.Close();
                 throw ex;
             }
             return Zoni;
@@ -303,11 +305,11 @@ namespace SQLDBProvider
         public CZona GetZonaPoID(int IDZona)
         {
             CZona Zona = new CZona();
+            SqlCommand cmd = new SqlCommand();
+            cmd.Connection = this.CreateConnection();
             try
             {
                 SqlDataReader rdr;
-                SqlCommand cmd = new SqlCommand();
-                cmd.Connection = this.CreateConnection();
 
                 cmd.CommandText = "SELECT ID, Sifra, Ime, Opis, Povrsina, Parceli, Industrija, Pretprijatija,Servisi, Ostanato, Slika from tblZoni WHERE ID=@ID ORDER BY Ime ";
                 cmd.Parameters.Add("@ID", SqlDbType.Int).Value = IDZona;
@@ -338,6 +340,7 @@ namespace SQLDBProvider
             }
             catch (Exception ex)
             {
+                cmd.Connection.Close();
                 throw ex;
             }
             return Zona;
