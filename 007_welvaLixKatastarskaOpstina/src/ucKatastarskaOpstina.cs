@@ -124,15 +124,15 @@ namespace welvaLix.KatastarskaOpstina
             }
             else
             {
-                // IsDirty is cleared before the database call, so a failing insert or update still
-                // leaves the screen marked clean.
+                // IsDirty is cleared only after the database call, so a failing insert or update
+                // leaves the screen marked dirty.
                 if (m_EditNavigateOpstina.IsNew)
                 {
-                    IsDirty = false;
                     IDBKatastarskiOpstini DB = oXDBProviderManager.DBProviders.GetProvider<IDBKatastarskiOpstini>();
                     try
                     {
                         DB.Snimi(m_OpstinaBindingSource.Current);
+                        IsDirty = false;
                     }
                     catch (Exception ex)
                     {
@@ -142,11 +142,11 @@ namespace welvaLix.KatastarskaOpstina
 
                 if (m_EditNavigateOpstina.IsEditMode)
                 {
-                    IsDirty = false;
                     IDBKatastarskiOpstini DB = oXDBProviderManager.DBProviders.GetProvider<IDBKatastarskiOpstini>();
                     try
                     {
                         DB.Update(m_OpstinaBindingSource.Current);
+                        IsDirty = false;
                     }
                     catch (Exception ex)
                     {

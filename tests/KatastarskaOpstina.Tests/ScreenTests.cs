@@ -130,6 +130,25 @@ namespace KatastarskaOpstina.Tests
             Assert.Equal("Novo", Current.Ime);
         }
 
+        /// <summary>
+        /// An update that the database refuses leaves the screen marked unsaved.
+        /// </summary>
+        [Fact]
+        public void FailedUpdate_LeavesTheScreenDirty()
+        {
+            SaveNew("F1", "Staro");
+            Key(Keys.Enter);
+            Find("btxtIme").Text = "Novo";
+
+            SQLDBProvider.CDBKatastarskiOpstini db = (SQLDBProvider.CDBKatastarskiOpstini)oXDBProviderManager.DBProviders.GetProvider<IDBKatastarskiOpstini>();
+            System.Data.SqlClient.SqlConnection open = db.Connection;
+            db.Connection = new System.Data.SqlClient.SqlConnection();
+            try { Assert.ThrowsAny<Exception>(() => Click("lblSave")); }
+            finally { db.Connection = open; }
+
+            Assert.True(((IWindowContent)m_Screen).IsDirty);
+        }
+
         [Fact]
         public void DeleteKeyRemovesTheJustSavedRow()
         {
