@@ -26,8 +26,9 @@ namespace welvaLix.KatastarskiParceli
             this.DataMember = "ID";
 
             m_ParceliBinding = new ParceliBindingSource();
-            // The popup's own source is the parcel binding, so clearing one clears the other.
-            this.BindingSource = m_ParceliBinding;
+            // The popup shows its own source until the screen hands it one; the search results in
+            // the parcel binding are bound into that source, never into the parcel binding itself.
+            this.BindingSource = new ParceliBindingSource();
 
             this.Cancel += new PopupFormEventHandler(ImotenListPopup_Cancel);
         }

@@ -25,7 +25,7 @@ namespace welvaLix.KatastarskiParceli
             this.DataMember = "ID";
 
             m_ParceliBinding = new ParceliBindingSource();
-            this.BindingSource = m_ParceliBinding;
+            this.BindingSource = new ParceliBindingSource();
 
             this.Cancel += new PopupFormEventHandler(ParceliPopup_Cancel);
         }
