@@ -160,6 +160,7 @@ namespace welvaLix.KatastarskiParceli
                     this.Refresh();
 
                     gdi.DrawLine(m_TempPen, m_Points[m_Points.Count - 1], new Point(e.X,e.Y));
+                    gdi.Dispose();
                 }
             }
         }
@@ -211,7 +212,7 @@ namespace welvaLix.KatastarskiParceli
 
             if (m_WorkingImage != null)
             {
-                m_WorkingImage = null;
+                m_WorkingImage.Dispose();
             }
 
             m_WorkingImage = (Image)m_OriginalImage.Clone();
@@ -245,11 +246,13 @@ namespace welvaLix.KatastarskiParceli
                     gdi.DrawPath(m_ParcelaPen, path);
 
                     gdi.FillPath(m_ParcelaBrush, path);
+                    path.Dispose();
                 }
                 else
                 {
                     gdi.DrawLine(m_ParcelaPen, arr[0], arr[1]);
                 }
+                gdi.Dispose();
             }
 
             // The working image is assigned even when no points are drawn, so the control always
