@@ -392,7 +392,7 @@ namespace ZalmeDor.Workspace.Pads
             this.ImageID = "BMP_Exit_Button";
             this.Index = 4;
             this.Text = oXMultiLang.Language.GetString("STR_Exit");
-            this.Path = "welvaLix\\File\\Close\\";
+            this.Path = "welvaLix\\File\\Exit\\";
         }
 
         #region ICommand Members

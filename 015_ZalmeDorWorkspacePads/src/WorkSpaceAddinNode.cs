@@ -96,7 +96,6 @@ namespace ZalmeDor.Workspace.Pads
                 // The node is disabled while the command runs, to block repeated clicks.
                 this.Enabled = false;
                 CGCommndFactory.Factory.ExecudeCommand(this.m_Path, m_Addin);
-                this.Enabled = true;
             }
             catch 
             {
@@ -104,6 +103,7 @@ namespace ZalmeDor.Workspace.Pads
             }
             finally
             {
+                this.Enabled = true;
                 calreNiaSingleton.WorkSpace.MainForm.Cursor = Cursors.Default;
             }
         }

@@ -159,8 +159,8 @@ namespace ZalmeDor.Workspace.Pads
 
             // Top-docked controls stack from the highest child index down, so Count - Index - 1
             // puts Index 0 at the top. With Count 3 after the add, Index 0 gives 2 and Index 2
-            // gives 0; larger indexes clamp to 0.
-            int childPos = nodes.Count - tn.iAddin.Index - 1;
+            // gives 0; larger indexes clamp to 0. A grouping node, with no addin, takes Index 0.
+            int childPos = nodes.Count - (tn.iAddin != null ? tn.iAddin.Index : 0) - 1;
             if (childPos < 0)
             {
                 childPos = 0;

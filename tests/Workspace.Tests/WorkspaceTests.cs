@@ -7,9 +7,11 @@ using System.Windows.Forms;
 using Microsoft.CSharp;
 using Xunit;
 using ZalmeDor;
+using ZalmeDor.Commands;
 using ZalmeDor.GUI;
 using ZalmeDor.Services;
 using ZalmeDor.Workspace;
+using ZalmeDor.Workspace.Pads;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -18,6 +20,22 @@ namespace Workspace.Tests
     public static class AddinLog
     {
         public static List<string> Built = new List<string>();
+    }
+
+    /// <summary>
+    /// A screen whose window content fails to open.
+    /// </summary>
+    public class BrokenScreen : CWorkSpaceAddin
+    {
+        public BrokenScreen(string path) { m_Path = path; m_STR_ID = "STR_File"; }
+        public override IWindowContent GetWindowContent() { throw new InvalidOperationException("no screen"); }
+        public override Type GetGetWindowContentType() { return typeof(BaseWindowContent); }
+    }
+
+    public class ClickNode : WorkSpaceAddinNode
+    {
+        public ClickNode(IWorkSpaceAddin addin, string path) : base(addin, path) { }
+        public void Click() { OnClick(EventArgs.Empty); }
     }
 
     public class WorkspaceTests
@@ -114,6 +132,45 @@ namespace Workspace.Tests
 
             Assert.Same(windows[1], workspace.ActivWindow);
             Assert.True(((Form)windows[1]).Visible);
+            workspace.Dispose();
+        }
+
+        [Fact]
+        public void FileCloseAndExitKeepTheirOwnPaths()
+        {
+            MenuService menu = new MenuService();
+            foreach (AbstractMenuCommand command in new AbstractMenuCommand[] { new FileMenu(), new FileMenuClose(), new FileMenuExit() })
+                menu.AddMenuCommand(command.Path, command);
+
+            ToolStripMenuItem file = (ToolStripMenuItem)menu.MenuStrip.Items[0];
+            Assert.Equal(new[] { "welvaLix\\File\\Close\\", "welvaLix\\File\\Exit\\" }, Texts(file.DropDownItems));
+        }
+
+        [Fact]
+        public void APadGroupsScreensUnderAPathWithoutAnAddin()
+        {
+            oXServices.AddNewService(new MenuService());
+            calreNiaAddins.AddAddin(new BrokenScreen("welvaLix\\Grupi\\Grupa\\Ekran\\"));
+            WorkspaceAddinPad pad = new WorkspaceAddinPad("welvaLix\\Grupi\\");
+
+            pad.Initialize();
+
+            WorkSpaceAddinNode group = (WorkSpaceAddinNode)Assert.Single(pad.Controls.Cast<Control>());
+            Assert.Equal("welvaLix\\Grupi\\Grupa\\", group.Path);
+            Assert.Equal("welvaLix\\Grupi\\Grupa\\Ekran\\", ((WorkSpaceAddinNode)Assert.Single(group.Controls.Cast<Control>())).Path);
+        }
+
+        [Fact]
+        public void ANodeIsEnabledAgainAfterItsScreenFailsToOpen()
+        {
+            oXServices.AddNewService(new MenuService());
+            frmWorkspace workspace = new frmWorkspace(new MenuService().MenuStrip);
+            calreNiaSingleton.WorkSpace = workspace;
+            ClickNode node = new ClickNode(new BrokenScreen("welvaLix\\Grupi\\Ekran\\"), "welvaLix\\Grupi\\Ekran\\");
+
+            Assert.Throws<InvalidOperationException>(() => node.Click());
+
+            Assert.True(node.Enabled);
             workspace.Dispose();
         }
     }
