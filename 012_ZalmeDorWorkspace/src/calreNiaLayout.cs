@@ -53,8 +53,8 @@ namespace ZalmeDor.Workspace
         }
 
         /// <summary>
-        /// Assumes the closing window is on the selected tab. A window shown on its own never had
-        /// its page added to the tab control, so no page is removed for it. The form is unhooked
+        /// Removes the closing window's own page, selected or not. A window shown on its own never
+        /// had its page added to the tab control, so no page is removed for it. The form is unhooked
         /// and released before its content is closed in the workspace and disposed here.
         /// </summary>
         void frmWindow_WindowClosed(object sender, EventArgs e)
@@ -62,7 +62,7 @@ namespace ZalmeDor.Workspace
             wsFrmWindow frmWindow = sender as wsFrmWindow;
             ZalmeDor.GUI.IWindowContent content = frmWindow.WindowContent;
             
-            WindowTabPage wtp = SelectedWindowTabPage;
+            WindowTabPage wtp = frmWindow.TabPage;
             if (wtp != null && !content.ShowInNewWindow)
             {
                 m_TabControl.TabPages.Remove(wtp);

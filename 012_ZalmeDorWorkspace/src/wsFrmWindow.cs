@@ -51,6 +51,7 @@ namespace ZalmeDor.Workspace
 
         public WindowTabPage TabPage
         {
+            get { return m_TabPage; }
             set { m_TabPage = value; }
         }
 
@@ -61,7 +62,7 @@ namespace ZalmeDor.Workspace
         }
 
         /// <summary>
-        /// The layout removes the selected page, so a tab window selects its own page first.
+        /// A tab window selects its own page first; the layout then removes that page.
         /// </summary>
         public void CloseWindow()
         {
