@@ -34,6 +34,7 @@ namespace ZalmeDor.Workspace
         [DllImport("user32.dll", EntryPoint = "GetAsyncKeyState")]
         public static extern ushort GetAsyncKeyState(int vKey);
         private object lockObject = new object();
+        private bool m_EnterDown;
 		
 		public calreNiaLayout()
         {
@@ -282,8 +283,8 @@ namespace ZalmeDor.Workspace
             lock (obj)
             {
                 // GetAsyncKeyState sets the high bit while the key is down and the low bit if it
-                // was pressed since the previous call; the mask accepts either. Because the high
-                // bit counts, a held Alt+Enter is reported again on every tick.
+                // was pressed since the previous call; the mask accepts either. m_EnterDown keeps
+                // the previous tick's high bit, so a held Alt+Enter is reported once.
                 ushort keyFlag = 0x8001;
                 ushort state;
 
@@ -296,7 +297,7 @@ namespace ZalmeDor.Workspace
                         state = GetAsyncKeyState((int)Keys.Enter);
 
                         // Report a hit.
-                        if ((state & keyFlag) > 0)
+                        if ((state & keyFlag) > 0 && !m_EnterDown)
                         {
                             // The tick runs off the UI thread, so the toggle is marshalled with
                             // BeginInvoke.
@@ -309,6 +310,7 @@ namespace ZalmeDor.Workspace
                         // earlier plain Enter is not counted once Alt goes down.
                         state = GetAsyncKeyState((int)Keys.Enter);
                     }
+                    m_EnterDown = (state & 0x8000) != 0;
                 }
                 catch (Exception ex)
                 {
@@ -355,6 +357,7 @@ namespace ZalmeDor.Workspace
         #region Component Designer generated code
         protected override void Dispose(bool disposing)
         {
+            StopTimer();
             if (disposing && (components != null))
             {
                 components.Dispose();

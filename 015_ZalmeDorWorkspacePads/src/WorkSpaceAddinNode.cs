@@ -198,6 +198,7 @@ namespace ZalmeDor.Workspace.Pads
                 System.Drawing.Drawing2D.LinearGradientBrush br = new  System.Drawing.Drawing2D.LinearGradientBrush(rr,Color.FromArgb(alpha, c), Color.FromArgb(alpha/3, c), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 base.OnPaintBackground(e);
                 e.Graphics.FillRectangle(br, rr);
+                br.Dispose();
                 ControlPaint.DrawBorder(e.Graphics, rr, m_Color, ButtonBorderStyle.Solid);
                 return;
             }

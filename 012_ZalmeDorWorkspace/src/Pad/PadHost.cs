@@ -106,7 +106,7 @@ namespace ZalmeDor.Workspace.Pad
 			{
 				int curTop = 0;
 				int senderIndex = newPanel.Controls.IndexOf(sender);
-				curTop += sender.Top;
+				curTop += sender.Top - sender.PaddingEx;
 				
 				if (newPanel.Controls.Count > 0)
 					for (int i = senderIndex; i >= 0; i--)
