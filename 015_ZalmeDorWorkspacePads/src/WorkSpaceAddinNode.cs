@@ -96,7 +96,6 @@ namespace ZalmeDor.Workspace.Pads
                 // The node is disabled while the command runs, to block repeated clicks.
                 this.Enabled = false;
                 CGCommndFactory.Factory.ExecudeCommand(this.m_Path, m_Addin);
-                this.Enabled = true;
             }
             catch 
             {
@@ -104,6 +103,7 @@ namespace ZalmeDor.Workspace.Pads
             }
             finally
             {
+                this.Enabled = true;
                 calreNiaSingleton.WorkSpace.MainForm.Cursor = Cursors.Default;
             }
         }
@@ -198,6 +198,7 @@ namespace ZalmeDor.Workspace.Pads
                 System.Drawing.Drawing2D.LinearGradientBrush br = new  System.Drawing.Drawing2D.LinearGradientBrush(rr,Color.FromArgb(alpha, c), Color.FromArgb(alpha/3, c), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 base.OnPaintBackground(e);
                 e.Graphics.FillRectangle(br, rr);
+                br.Dispose();
                 ControlPaint.DrawBorder(e.Graphics, rr, m_Color, ButtonBorderStyle.Solid);
                 return;
             }
