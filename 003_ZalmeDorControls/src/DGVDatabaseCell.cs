@@ -80,6 +80,7 @@ namespace ZalmeDor.Controls
                 // The key is stored before the lookup, so a lookup that is skipped here leaves no
                 // cached text to match this key on the next paint.
                 m_SourceFormat = value;
+                m_FormatedValue = null;
 
                 if (!string.IsNullOrEmpty(TableName) &&
                     !string.IsNullOrEmpty(ValueColumn) &&

@@ -100,6 +100,7 @@ namespace ZalmeDor.Controls
                     System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 base.OnPaintBackground(e);
                 e.Graphics.FillRectangle(w, rect);
+                w.Dispose();
                 ControlPaint.DrawBorder(e.Graphics, rect, m_OverColor, ButtonBorderStyle.Solid);
             }
             else
@@ -121,6 +122,7 @@ namespace ZalmeDor.Controls
                     Color.FromArgb(A, col), Color.FromArgb(A / 3, col), 
                     System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 e.Graphics.FillRectangle(w, rect);
+                w.Dispose();
                 Rectangle rect2 = new Rectangle(2, 2, this.Width - 4, this.Height - 4);
                 ControlPaint.DrawFocusRectangle(e.Graphics,rect2);
             }
@@ -141,7 +143,8 @@ namespace ZalmeDor.Controls
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Space)
+            // Space is left to the base button, which clicks on its key up.
+            if (e.KeyCode == Keys.Return)
             {
                 this.OnClick(EventArgs.Empty);
             }
@@ -168,7 +171,8 @@ namespace ZalmeDor.Controls
 
         public void PerformClick()
         {
-            this.OnClick(EventArgs.Empty);
+            if (this.Enabled)
+                this.OnClick(EventArgs.Empty);
         }
         #endregion
     }

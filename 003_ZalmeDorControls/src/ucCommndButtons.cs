@@ -285,6 +285,8 @@ namespace ZalmeDor.Controls
                     return lblCancel;
                 case "NEW":
                     return lblNew;
+                case "EDIT":
+                    return lblEdit;
                 case "DELETE":
                     return lblDelete;
                 case "PRINTPREVIEW":

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZalmeDor.Controls;
@@ -90,6 +92,61 @@ namespace Controls.Tests
                 Assert.True(navigate.IsNew);
                 Assert.True(save.Enabled);
                 Assert.False(add.Enabled);
+            }
+        }
+
+        [Fact]
+        public void CommandButtons_EditByName_StartsAnEdit()
+        {
+            ItemBindingSource source = new ItemBindingSource();
+            source.Bind(new List<Item> { new Item() }, false);
+            oXEditNavigateEx navigate = new oXEditNavigateEx();
+            navigate.BindingSource = source;
+            using (ucCommndButtons buttons = new ucCommndButtons())
+            {
+                buttons.EditNavigate = navigate;
+                buttons.GetCommandButton("edit").PerformClick();
+                Assert.True(navigate.IsEditMode);
+            }
+        }
+
+        /// <summary>The key pressed and released on the control, handed on as the message loop does.</summary>
+        private static int Clicks(Form form, Control control, cmdButton button, Keys key)
+        {
+            int clicks = 0;
+            button.Click += delegate { clicks++; };
+            form.Show();
+            foreach (int msg in new[] { 0x100, 0x101 })
+            {
+                Message m = Message.Create(control.Handle, msg, (IntPtr)key, IntPtr.Zero);
+                if (control.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { m });
+            }
+            return clicks;
+        }
+
+        [Fact]
+        public void CommandButton_SpaceClicksOnce()
+        {
+            using (Form form = new Form())
+            {
+                cmdButton button = new cmdButton();
+                form.Controls.Add(button);
+                Assert.Equal(1, Clicks(form, button, button, Keys.Space));
+            }
+        }
+
+        [Fact]
+        public void CommandButton_DisabledAcceptButton_IsNotClickedByEnter()
+        {
+            using (Form form = new Form())
+            {
+                TextBox box = new TextBox();
+                cmdButton button = new cmdButton { Enabled = false };
+                form.Controls.Add(box);
+                form.Controls.Add(button);
+                form.AcceptButton = button;
+                Assert.Equal(0, Clicks(form, box, button, Keys.Enter));
             }
         }
     }

@@ -20,7 +20,8 @@ namespace Services.Tests
     [Collection("Services")]
     public class DGVDatabaseCollumnTests
     {
-        private static object Shown(object id)
+        /// <summary>Each key in turn put in the cell and shown; then the last one shown again, as the next paint does.</summary>
+        private static object Shown(params object[] ids)
         {
             using (Form form = new Form())
             {
@@ -28,7 +29,12 @@ namespace Services.Tests
                 grid.Columns.Add(new DGVDatabaseCollumn("tblZoni", "ID", "Ime"));
                 form.Controls.Add(grid);
                 form.Show();
-                grid.Rows.Add(id);
+                grid.Rows.Add(ids[0]);
+                foreach (object id in ids)
+                {
+                    grid.Rows[0].Cells[0].Value = id;
+                    object shown = grid.Rows[0].Cells[0].FormattedValue;
+                }
                 return grid.Rows[0].Cells[0].FormattedValue;
             }
         }
@@ -43,6 +49,12 @@ namespace Services.Tests
         public void AnIDWithNoZoneShowsItself()
         {
             Assert.Equal("99", Shown(99));
+        }
+
+        [Fact]
+        public void AClearedIDShowsNoZone()
+        {
+            Assert.Equal("", Shown(2, null));
         }
     }
 
