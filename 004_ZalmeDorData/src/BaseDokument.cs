@@ -173,7 +173,15 @@ namespace ZalmeDor.Data
 
         DokumentStavkaCollection<IDokumetStavka> IBaseDokumnet.Stavki
         {
-            get { return this.m_Stavki as DokumentStavkaCollection<IDokumetStavka>; }
+            get
+            {
+                // A collection of TStavka is no collection of IDokumetStavka, so the items are
+                // listed in an untyped collection of their own.
+                DokumentStavkaCollection<IDokumetStavka> stavki = new DokumentStavkaCollection<IDokumetStavka>();
+                foreach (TStavka stavka in this.m_Stavki)
+                    stavki.Add(stavka);
+                return stavki;
+            }
         }
 
         IDokumetStavka IBaseDokumnet.NewStavka()
@@ -183,7 +191,7 @@ namespace ZalmeDor.Data
 
         bool IBaseDokumnet.AddStavka(IEnumerable<IDokumetStavka> stavki)
         {
-            return this.AddStavka(stavki as IEnumerable<TStavka>);
+            return this.AddStavka(System.Linq.Enumerable.Cast<TStavka>(stavki));
         }
 
         bool IBaseDokumnet.AddStavka(IDokumetStavka stavka)

@@ -69,7 +69,8 @@ namespace ZalmeDor.Data
 			this.Clear();
 			// Unsubscribing stops the document source from keeping this disposed source alive
 			// through the handler.
-			m_DokumentSource.CurrentChanged -= new EventHandler(m_DokumentSource_CurrentChanged);
+			if (m_DokumentSource != null)
+				m_DokumentSource.CurrentChanged -= new EventHandler(m_DokumentSource_CurrentChanged);
 			m_DokumentSource = null;
 		}
 	}

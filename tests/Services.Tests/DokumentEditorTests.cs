@@ -144,5 +144,21 @@ namespace Services.Tests
             Assert.Equal(new[] { "prva" }, Opisi());
             Assert.Equal(1, m_Editor.StavkaBinding.Count);
         }
+
+        [Fact]
+        public void TheUntypedDocument_ListsItsItems()
+        {
+            m_Editor.AddStavka(new CSmetka { Opis = "prva" });
+
+            Assert.Equal("prva", ((CSmetka)((IBaseDokumnet)m_Dokument).Stavki[0]).Opis);
+        }
+
+        [Fact]
+        public void TheUntypedDocument_AddsAListOfItems()
+        {
+            ((IBaseDokumnet)m_Dokument).AddStavka(new System.Collections.Generic.List<IDokumetStavka> { new CSmetka { Opis = "prva" } });
+
+            Assert.Equal(new[] { "prva" }, Opisi());
+        }
     }
 }

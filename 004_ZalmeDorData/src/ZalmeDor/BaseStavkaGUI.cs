@@ -32,8 +32,9 @@ namespace ZalmeDor
 				{
 					components.Dispose();
 				}
-				// A closed dialog's content stops listening to the editor's item navigator.
+				// A closed dialog's content stops listening to the editor's item navigator and to its dialog.
 				this.DokumentEditor = null ;
+				this.WorkspaceDialog = null ;
 			}
 			base.Dispose( disposing );
 		}
