@@ -29,8 +29,10 @@ namespace Services.Tests
             return form;
         }
 
-        [Fact]
-        public void Send_DeliversTheMessageToTheMailServer_AndEmptiesTheFields()
+        /// <summary>
+        /// Runs send with the mail server up and returns the lines of the one message it got.
+        /// </summary>
+        private static string[] Deliver(Action send)
         {
             string maildir = Path.Combine(Path.GetTempPath(), "mail-" + Guid.NewGuid().ToString("N"));
             Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
@@ -42,20 +44,39 @@ namespace Services.Tests
                     try { new TcpClient("127.0.0.1", 25).Close(); break; }
                     catch (SocketException) { Thread.Sleep(100); }
                 }
-                using (FrmSendMail form = SendFromTheForm())
-                    Assert.Equal("", form.Controls.Find("txtForm", true)[0].Text);
-
-                string[] mail = File.ReadAllLines(Directory.GetFiles(Path.Combine(maildir, "new")).Single());
-                Assert.Contains("Subject: Naslov", mail);
-                string body = Encoding.UTF8.GetString(Convert.FromBase64String(
-                    string.Concat(mail.SkipWhile(line => line != "").Skip(1))));
-                Assert.Equal("Испраќач: tester@welvalix\nПорака: Poraka za test", body);
+                send();
+                return File.ReadAllLines(Directory.GetFiles(Path.Combine(maildir, "new")).Single());
             }
             finally
             {
                 server.Kill();
                 server.WaitForExit();
             }
+        }
+
+        [Fact]
+        public void Send_DeliversTheMessageToTheMailServer_AndEmptiesTheFields()
+        {
+            string[] mail = Deliver(() =>
+            {
+                using (FrmSendMail form = SendFromTheForm())
+                    Assert.Equal("", form.Controls.Find("txtForm", true)[0].Text);
+            });
+            Assert.Contains("Subject: Naslov", mail);
+            string body = Encoding.UTF8.GetString(Convert.FromBase64String(
+                string.Concat(mail.SkipWhile(line => line != "").Skip(1))));
+            Assert.Equal("Испраќач: tester@welvalix\nПорака: Poraka za test", body);
+        }
+
+        [Fact]
+        public void SendMail_WithCcAndBcc_SendsToThemToo()
+        {
+            string[] mail = Deliver(() => Assert.Equal("Mail was send",
+                EMail.SendMail("komentari_zabeleski@feedback.example", "kopija@welvalix;", "skrien@welvalix", "Naslov", "Poraka")));
+            string rcpt = mail.Single(line => line.StartsWith("X-RcptTo: "));
+            Assert.Contains("kopija@welvalix", rcpt);
+            Assert.Contains("skrien@welvalix", rcpt);
+            Assert.Contains("Cc: kopija@welvalix", mail);
         }
 
         [Fact]

@@ -14,12 +14,16 @@ namespace ZalmeDor.SendMail
                    
             SmtpClient client = new SmtpClient();
             MailMessage message = new MailMessage();
-            string[] CCId = cc.Split(';');
-            string[] bccid = bcc.Split(';');
+            string[] CCId = cc.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] bccid = bcc.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 
             try
             {
                   message.To.Add(new MailAddress(to));
+                  foreach (string id in CCId)
+                      message.CC.Add(new MailAddress(id));
+                  foreach (string id in bccid)
+                      message.Bcc.Add(new MailAddress(id));
                   message.Subject = subj;
                   message.Body = msg;
                   client.Host = "mail.feedback.example";
@@ -31,6 +35,11 @@ namespace ZalmeDor.SendMail
             catch (SmtpException ex)
             {
                 return "Mail send failed with message: " + ex.Message;
+            }
+            finally
+            {
+                message.Dispose();
+                client.Dispose();
             }
             return "Mail was send";
         }
@@ -58,6 +67,11 @@ namespace ZalmeDor.SendMail
             {
                 return "Пораката не е испратена!" + ex.Message;
             }
+            finally
+            {
+                objMessage.Dispose();
+                client.Dispose();
+            }
             return "Пораката е успешно испратена!";
 
         }
@@ -70,8 +84,9 @@ namespace ZalmeDor.SendMail
                 FrmSendMail frmSendmail = new FrmSendMail();
                 frmSendmail.Show();
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
