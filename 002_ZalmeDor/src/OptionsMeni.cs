@@ -58,6 +58,7 @@ namespace ZalmeDor
         {
             FrmImpersonateUser frmImpUser = new FrmImpersonateUser();
             frmImpUser.ShowDialog();
+            frmImpUser.Dispose();
             return null;
         }
     }

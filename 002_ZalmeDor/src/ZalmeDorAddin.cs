@@ -102,6 +102,7 @@ namespace ZalmeDor
 		{
 			frmZalmeDorAbout frm=new frmZalmeDorAbout();
 			frm.ShowDialog();
+			frm.Dispose();
 
 			return null;
 		}
@@ -240,11 +241,12 @@ namespace ZalmeDor
         {
             try
             {
-                // Any error from the update check is ignored here.
+                // Any error from the update check is shown to the user.
                 oXNewVersion.Get();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             return null;
         }
