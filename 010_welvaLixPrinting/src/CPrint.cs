@@ -50,9 +50,9 @@ namespace welvaLix.Printing
             string prodazba = "НЕ";
             foreach (CSopstvenikParcela csp in Parcela.Sopstvenici)
             {
-                // An owner row is added only when all six text fields are non-null; an owner
-                // missing any one of them, even just Kontakt, is left out of the report entirely.
-                if (csp.Prezime!=null && csp.Ime!=null && csp.Adresa!=null && csp.Firma!=null && csp.Kontakt!=null && csp.Telefon!=null)
+                // An owner row is added only when Prezime, Ime, Adresa and Telefon are non-null; a
+                // private person with no Firma, or an owner with no Kontakt, still gets a row.
+                if (csp.Prezime!=null && csp.Ime!=null && csp.Adresa!=null && csp.Telefon!=null)
                 {
                     dr = dtSopstvenici.NewRow();
 
@@ -75,6 +75,7 @@ namespace welvaLix.Printing
             frmReport frm = new frmReport();
             frm.SetDataSource(ds);
             frm.ShowDialog();
+            frm.Dispose();
         }
         /// <summary>
         /// Builds one dtParcela row per parcel and no owner rows; an empty list still opens the
@@ -119,6 +120,7 @@ namespace welvaLix.Printing
             frmSpisok frm = new frmSpisok();
             frm.SetDataSource(ds);
             frm.ShowDialog();
+            frm.Dispose();
             }
 
     }

@@ -298,16 +298,16 @@ namespace Prasalnici.Tests
         }
 
         /// <summary>
-        /// An owner missing any of its text fields is left out of the report.
+        /// A private person with no company name or contact text is still an owner in the report.
         /// </summary>
         [Fact]
-        public void PrintPodatociParcela_LeavesOutAnOwnerWithAMissingField()
+        public void PrintPodatociParcela_ListsAnOwnerWithNoFirmaOrKontakt()
         {
             CParcela parcela = new CParcela { BrojNaKP = "77" };
             parcela.Sopstvenici.Add(new CSopstvenikParcela { Prezime = "Петровски" });
-            parcela.Sopstvenici.Add(new CSopstvenikParcela { Prezime = "Јованов", Kontakt = null });
+            parcela.Sopstvenici.Add(new CSopstvenikParcela { Prezime = "Јованов", Firma = null, Kontakt = null });
 
-            Assert.Equal(new[] { "Петровски" }, Modal(() => new CPrint().PrintPodatociParcela(parcela), form => Report(form, "DSPrinting_dtSopstvenici", "Prezime")));
+            Assert.Equal(new[] { "Јованов", "Петровски" }, Modal(() => new CPrint().PrintPodatociParcela(parcela), form => Report(form, "DSPrinting_dtSopstvenici", "Prezime")));
         }
     }
 }
