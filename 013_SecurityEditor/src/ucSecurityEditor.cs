@@ -150,6 +150,7 @@ namespace SecurityEditor
         {
             FrmAddPermission frmAddPE = new FrmAddPermission(m_GrupiTree.SelectedCategoryID);
             frmAddPE.ShowDialog();
+            frmAddPE.Dispose();
 
             OnCategoryChanged();
         }//m_CommandPermissions_NewButtonClick
@@ -158,6 +159,7 @@ namespace SecurityEditor
         {
             FrmAddLica frmAddLica = new FrmAddLica(m_GrupiTree.SelectedCategoryID);
             frmAddLica.ShowDialog();
+            frmAddLica.Dispose();
 
             OnCategoryChanged();
 
