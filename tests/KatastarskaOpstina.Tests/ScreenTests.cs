@@ -15,7 +15,7 @@ using ZalmeDor.GUI;
 namespace KatastarskaOpstina.Tests
 {
     /// <summary>
-    /// The program's start with 007 loaded by name.
+    /// The program's start with welvaLixKatastarskaOpstina loaded by name.
     /// </summary>
     public sealed class ScreenFixture : ProgramFixture
     {

@@ -19,7 +19,7 @@ using ZalmeDor.GUI;
 namespace KatastarskiParceli.Tests
 {
     /// <summary>
-    /// The program's start with 008 loaded by name, and one municipality (the seed has none).
+    /// The program's start with welvaLixKatastarskiParceli loaded by name, and one municipality (the seed has none).
     /// </summary>
     public sealed class ScreenFixture : ProgramFixture
     {

@@ -17,7 +17,7 @@ using ZalmeDor.GUI;
 namespace Prasalnici.Tests
 {
     /// <summary>
-    /// The program's start with 009 loaded by name, and three parcels in different
+    /// The program's start with welvaLixPrasalnici loaded by name, and three parcels in different
     /// municipalities, zones, areas and water supply.
     /// </summary>
     public sealed class ScreenFixture : ProgramFixture

@@ -1,6 +1,6 @@
 // Test fixture for the SQL Server stand-in (this machine cannot run SQL Server): starts
 // bin/stubs/SqlServerStandIn.exe on a free loopback port with a fresh SQLite file built from
-// 014_SQLDBProvider/Database/*.sql, and stops it on Dispose. Self-contained so that other test
+// src/SQLDBProvider/Database/*.sql, and stops it on Dispose. Self-contained so that other test
 // projects can link or copy this file; use it as an xunit class fixture.
 using System;
 using System.Diagnostics;
@@ -25,7 +25,7 @@ namespace SqlServerStandIn.Tests
             // CodeBase, not Location: test runners may run a shadow copy from a temp folder.
             string here = Path.GetDirectoryName(new Uri(typeof(StandInServer).Assembly.CodeBase).LocalPath);
             string exe = FindUp(here, "stubs/SqlServerStandIn.exe", "bin/stubs/SqlServerStandIn.exe");
-            string sql = FindUp(here, "014_SQLDBProvider/Database", "Database");
+            string sql = FindUp(here, "src/SQLDBProvider/Database", "Database");
             tempDir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(tempDir);
             DatabaseFile = Path.Combine(tempDir, "welvaLix.db");
