@@ -4,8 +4,8 @@ using System.IO;
 namespace ZalmeDor.oXLog
 {
     /// <summary>
-    /// Writes to the program's log file beside the executable (or the temp folder) and to
-    /// standard error; never throws.
+    /// Writes to the program's log file in the temp folder and to standard error; never
+    /// throws.
     /// </summary>
     public static class Log
     {
