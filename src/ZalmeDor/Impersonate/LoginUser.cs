@@ -118,8 +118,7 @@ namespace ZalmeDor.Impersonate
                 return false;
             }
             
-            bool res = ImpersonateUser(userName, userPassword);
-            return res;
+            return ImpersonateUser(userName, userPassword);
         }
 
 
