@@ -18,7 +18,7 @@ namespace ZalmeDor.Workspace
         private ZalmeDor.GUI.IWorkspace m_Workspace;
         private ZalmeDor.GUI.IWorkspaceWindow m_ActivWindow;
         
-		private EventHandler h;
+		private EventHandler m_ActivWindowChanged;
 		private System.Threading.Timer m_KeyStateTimer;
         private System.ComponentModel.IContainer components;
         private Panel pnlLeft;
@@ -196,11 +196,11 @@ namespace ZalmeDor.Workspace
         {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			add{
-				h += value;
+				m_ActivWindowChanged += value;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			remove{
-				h -= value;
+				m_ActivWindowChanged -= value;
 			}
 		}
 
@@ -216,17 +216,17 @@ namespace ZalmeDor.Workspace
 
         private ZalmeDor.GUI.IWorkspaceWindow ShowWorkspaceWindow(ZalmeDor.GUI.IWindowContent windowContent)
         {
-            wsFrmWindow wl = new wsFrmWindow(windowContent);
-		    WindowTabPage wtp = new WindowTabPage(wl);
+            wsFrmWindow frmWindow = new wsFrmWindow(windowContent);
+		    WindowTabPage wtp = new WindowTabPage(frmWindow);
             // A page is created even for a window of its own, but only tab windows join the tab
             // control. FullScreenWindowEx then lifts the page's form out as a separate window.
             if (!windowContent.ShowInNewWindow)
             {
 
                 m_TabControl.TabPages.Add(wtp);
-                wl.TabControl = m_TabControl;
+                frmWindow.TabControl = m_TabControl;
             }
-            wl.TabPage = wtp;
+            frmWindow.TabPage = wtp;
             
             // The TabCount check keeps the tab control hidden while only separate windows are
             // open.
@@ -239,14 +239,14 @@ namespace ZalmeDor.Workspace
             if (windowContent.ShowInNewWindow)
                 wtp.FullScreenWindowEx();
 			
-            wl.WindowClosed += new EventHandler(frmWindow_WindowClosed);
-            wl.Activated += new EventHandler(frmWindow_Activated);
-            wl.SelectWindow();
+            frmWindow.WindowClosed += new EventHandler(frmWindow_WindowClosed);
+            frmWindow.Activated += new EventHandler(frmWindow_Activated);
+            frmWindow.SelectWindow();
 			
-            if (ActivWindow != wl)
-				ActivWindow = wl;
+            if (ActivWindow != frmWindow)
+				ActivWindow = frmWindow;
 
-            return wl;
+            return frmWindow;
 		}
         void frmWindow_Activated(object sender, EventArgs e)
         {
@@ -346,8 +346,8 @@ namespace ZalmeDor.Workspace
 
         protected void OnActiveWindowChange()
         {
-            if (h != null)
-                h.Invoke(this, EventArgs.Empty);
+            if (m_ActivWindowChanged != null)
+                m_ActivWindowChanged.Invoke(this, EventArgs.Empty);
         }
         public ZalmeDor.GUI.IWorkspaceDialog CreateDialog(ZalmeDor.GUI.IDialogContent dialogContent)
         {
