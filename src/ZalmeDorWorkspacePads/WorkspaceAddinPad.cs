@@ -67,7 +67,7 @@ namespace ZalmeDor.Workspace.Pads
             this.BackColor = Color.Transparent;
         } //BuidWorkspaceAddins
 
-        #region IContent Members
+        #region IPadContent Members
         public override void Initialize()
         {
             base.Initialize();
