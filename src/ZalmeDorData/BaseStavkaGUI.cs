@@ -269,8 +269,7 @@ namespace ZalmeDor
 		{
 			get
 			{
-				Size size= this.Size ;
-                return new Size(size.Width, this.Size.Height);
+                return new Size(this.Size.Width, this.Size.Height);
 			}
 		}
 

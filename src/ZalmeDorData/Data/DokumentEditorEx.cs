@@ -29,8 +29,7 @@ namespace ZalmeDor.Data
 
 			using(IWorkspaceDialog dialog = calreNiaSingleton.WorkSpace.CreateDialog(frmStavka))
 			{
-				System.Windows.Forms.IWin32Window parent = null ;
-				parent = calreNiaSingleton.WorkSpace.MainForm as System.Windows.Forms.IWin32Window ;
+				System.Windows.Forms.IWin32Window parent = calreNiaSingleton.WorkSpace.MainForm ;
 				// The dialog is parented to the active window when there is one, and otherwise to
 				// the main form.
 				if (calreNiaSingleton.WorkSpace.ActivWindow != null)
@@ -60,8 +59,7 @@ namespace ZalmeDor.Data
 
 				using(IWorkspaceDialog dialog = calreNiaSingleton.WorkSpace.CreateDialog(frmStavka))
 				{
-					System.Windows.Forms.IWin32Window parent = null ;
-					parent = calreNiaSingleton.WorkSpace.MainForm as System.Windows.Forms.IWin32Window ;
+					System.Windows.Forms.IWin32Window parent = calreNiaSingleton.WorkSpace.MainForm ;
 					if (calreNiaSingleton.WorkSpace.ActivWindow != null)
 					{
 						parent = calreNiaSingleton.WorkSpace.ActivWindow as System.Windows.Forms.IWin32Window ;
