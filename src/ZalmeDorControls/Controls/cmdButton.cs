@@ -94,13 +94,13 @@ namespace ZalmeDor.Controls
             {
                 int A = m_OverOpacity;
                 Color col = m_OverColor;
-                System.Drawing.Drawing2D.LinearGradientBrush w =
+                System.Drawing.Drawing2D.LinearGradientBrush brush =
                     new System.Drawing.Drawing2D.LinearGradientBrush(rect,
                     Color.FromArgb(A, col), Color.FromArgb(A / 3, col),
                     System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 base.OnPaintBackground(e);
-                e.Graphics.FillRectangle(w, rect);
-                w.Dispose();
+                e.Graphics.FillRectangle(brush, rect);
+                brush.Dispose();
                 ControlPaint.DrawBorder(e.Graphics, rect, m_OverColor, ButtonBorderStyle.Solid);
             }
             else
@@ -117,12 +117,12 @@ namespace ZalmeDor.Controls
                 Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
                 int A = m_FocusOpacity;
                 Color col = m_OverColor;
-                System.Drawing.Drawing2D.LinearGradientBrush w =
+                System.Drawing.Drawing2D.LinearGradientBrush brush =
                     new System.Drawing.Drawing2D.LinearGradientBrush(rect,
                     Color.FromArgb(A, col), Color.FromArgb(A / 3, col), 
                     System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-                e.Graphics.FillRectangle(w, rect);
-                w.Dispose();
+                e.Graphics.FillRectangle(brush, rect);
+                brush.Dispose();
                 Rectangle rect2 = new Rectangle(2, 2, this.Width - 4, this.Height - 4);
                 ControlPaint.DrawFocusRectangle(e.Graphics,rect2);
             }
