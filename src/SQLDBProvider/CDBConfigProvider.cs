@@ -37,7 +37,7 @@ namespace SQLDBProvider
            
             IConfigObject configObject = null;
            
-            SqlDataReader reader = (SqlDataReader)sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            SqlDataReader reader = sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
            
             try
             {
@@ -93,17 +93,16 @@ namespace SQLDBProvider
         /// </summary>
         private IConfigObject GetDefaultConfig(string ImeID)
         {
-            string id = ImeID;
             string sqlQuery = "SELECT tblDefaultKonfiguracija.ImeID, tblDefaultKonfiguracija.Vrednost, tblDefaultKonfiguracija.Tip, tblDefaultKonfiguracija.Dolzina, tblDefaultKonfiguracija.Opis, tblDefaultKonfiguracija.Ogranicuvanje " +
                 " FROM tblDefaultKonfiguracija  WITH ( SERIALIZABLE )" +
                 " WHERE ImeID= @ImeID ";
 
             SqlCommand sqlCommand = new SqlCommand(sqlQuery, Connection);
-            sqlCommand.Parameters.Add("@ImeID", SqlDbType.NVarChar).Value = id;
+            sqlCommand.Parameters.Add("@ImeID", SqlDbType.NVarChar).Value = ImeID;
 
             IConfigObject configObject = null;
 
-            SqlDataReader reader = (SqlDataReader)sqlCommand.ExecuteReader();
+            SqlDataReader reader = sqlCommand.ExecuteReader();
 
             try
             {
@@ -147,9 +146,9 @@ namespace SQLDBProvider
             SqlCommand sqlCommand = new SqlCommand(sqlQuery, Connection);
             sqlCommand.Parameters.Add("@ImeID", SqlDbType.NVarChar).Value = configObject.ImeID.Trim();
 
-            SqlDataReader reader = (SqlDataReader)sqlCommand.ExecuteReader();
+            SqlDataReader reader = sqlCommand.ExecuteReader();
 
-            SqlCommand command = new SqlCommand();
+            SqlCommand command;
             // The reader has to be closed before the next command runs on the same Connection, so
             // both branches close it first.
             if (reader.HasRows)
@@ -220,7 +219,7 @@ namespace SQLDBProvider
 
             SqlDataReader reader = sqlCommand.ExecuteReader();
 
-            SqlCommand command = new SqlCommand();
+            SqlCommand command;
 
             if (reader.HasRows)
             {
@@ -295,7 +294,7 @@ namespace SQLDBProvider
 
             SqlCommand sqlCommand = new SqlCommand(sqlQuery, Connection);
 
-            SqlDataReader reader = (SqlDataReader)sqlCommand.ExecuteReader();
+            SqlDataReader reader = sqlCommand.ExecuteReader();
 
             try
             {

@@ -30,12 +30,11 @@ namespace SQLDBProvider
             {
                 bool Ime = false;
                 int PostoeckoID = 0;
-                List<CParcela> Sopst = new List<CParcela>();
                 // The lookup is a prefix match (BrojNaKP + "%"), narrowed by cadastral
                 // municipality and zone when those IDs are non-zero. It can return neighbours such
                 // as "12", "123" and "12/1" for input "12", so the loop below keeps only an exact
                 // match.
-                Sopst = GetAllParceliPoDelString(Parcela.KatastarskaOpstina.ID, Parcela.Zona.ZonaID, Parcela.BrojNaKP);
+                List<CParcela> Sopst = GetAllParceliPoDelString(Parcela.KatastarskaOpstina.ID, Parcela.Zona.ZonaID, Parcela.BrojNaKP);
                 if (Sopst.Count != 0)
                 {
                     foreach (CParcela s in Sopst)

@@ -64,8 +64,7 @@ namespace SQLDBProvider
             {
                 // The delete must run before the inserts; if the order were reversed, the new rows
                 // would be wiped out along with the old ones.
-                bool IsSnimiOk = DeleteSopstveniciNaParcela(ParcelaID);
-                if (IsSnimiOk)
+                if (DeleteSopstveniciNaParcela(ParcelaID))
                 {
                     SqlCommand cmd;
                     int NSopID;

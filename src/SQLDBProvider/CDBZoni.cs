@@ -204,7 +204,7 @@ namespace SQLDBProvider
         /// </summary>
         public List<CZona> GetZonaPoDelID(string IDZona)
         {
-            CZona Zona = new CZona();
+            CZona Zona;
             List<CZona> Zoni = new List<CZona>();
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = this.CreateConnection();
@@ -254,7 +254,7 @@ namespace SQLDBProvider
         /// </summary>
         public List<CZona> GetZonaPoDelIme(string ImeZona)
         {
-            CZona Zona = new CZona();
+            CZona Zona;
             List<CZona> Zoni = new List<CZona>();
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = this.CreateConnection();

@@ -117,21 +117,20 @@ namespace SQLDBProvider
         public int GetDokumentBroj(string dokumentNumeracia)
         {
 
-            string numeracia = dokumentNumeracia;
             string getBrojDok = "SELECT RedenBroj " +
                 " FROM tblTipNaDokument " +
                 " WITH ( SERIALIZABLE ) " +
                 "WHERE Numeracija= @Numeracija ";
 
             SqlCommand selectBrojDok = new SqlCommand(getBrojDok, this.Connection);
-            selectBrojDok.Parameters.Add("@Numeracija", SqlDbType.NVarChar).Value = numeracia;
+            selectBrojDok.Parameters.Add("@Numeracija", SqlDbType.NVarChar).Value = dokumentNumeracia;
 
 
             string updateBrojDok = "UPDATE tblTipNaDokument SET RedenBroj=@RedenBroj " +
                 "WHERE Numeracija=@Numeracija ";
 
             SqlCommand UpdateDokument = new SqlCommand(updateBrojDok, this.Connection);
-            UpdateDokument.Parameters.Add("@Numeracija", SqlDbType.NVarChar).Value = numeracia;
+            UpdateDokument.Parameters.Add("@Numeracija", SqlDbType.NVarChar).Value = dokumentNumeracia;
 
 
 
