@@ -28,26 +28,26 @@ namespace SQLDBProvider
             IDBSopstvenici IDBSopst = oXDBProviderManager.DBProviders.GetProvider<IDBSopstvenici>();
             try
             {
-                bool Ime = false;
+                bool Postoi = false;
                 int PostoeckoID = 0;
                 // The lookup is a prefix match (BrojNaKP + "%"), narrowed by cadastral
                 // municipality and zone when those IDs are non-zero. It can return neighbours such
                 // as "12", "123" and "12/1" for input "12", so the loop below keeps only an exact
                 // match.
-                List<CParcela> Sopst = GetAllParceliPoDelString(Parcela.KatastarskaOpstina.ID, Parcela.Zona.ZonaID, Parcela.BrojNaKP);
-                if (Sopst.Count != 0)
+                List<CParcela> Parceli = GetAllParceliPoDelString(Parcela.KatastarskaOpstina.ID, Parcela.Zona.ZonaID, Parcela.BrojNaKP);
+                if (Parceli.Count != 0)
                 {
-                    foreach (CParcela s in Sopst)
+                    foreach (CParcela p in Parceli)
                     {
-                        if (s.BrojNaKP == Parcela.BrojNaKP)
+                        if (p.BrojNaKP == Parcela.BrojNaKP)
                         {
-                            Ime = true;
-                            PostoeckoID = s.ID;
+                            Postoi = true;
+                            PostoeckoID = p.ID;
                             break;
                         }
                     }
 
-                    if (Ime == true)
+                    if (Postoi == true)
                     {
                         // Yes overwrites the existing parcel with the same number. No leaves the
                         // database untouched and nothing is inserted.
@@ -642,8 +642,8 @@ namespace SQLDBProvider
             SafeDataReader SDR;
 
             SqlCommand Command = new SqlCommand();
-            bool prazno = false;
-            bool daliE = false;
+            bool imaUslov = false;
+            bool imaKriteriumi = false;
             Command.Connection = this.Connection;
 
                 // A WHERE clause is added only if at least one criterion differs from its "not
@@ -655,14 +655,14 @@ namespace SQLDBProvider
                  || Kriterium.NivoUrbPlaniraweID != 0 || Kriterium.KatastarskaOpstina !=0 || Kriterium.ImotenList!="")
                 {
                     Command.CommandText = "SELECT * FROM tblParcela WHERE ";
-                    daliE = true;
+                    imaKriteriumi = true;
                 }
                 //Ako ne nema kriteriumi za pretragata
                 else
                     Command.CommandText = "SELECT * FROM tblParcela ";
                 
                 //Make string command
-                if (daliE)
+                if (imaKriteriumi)
                 {
                     // Text criteria use prefix LIKE with a trailing %, the same as the other
                     // searches.
@@ -670,114 +670,114 @@ namespace SQLDBProvider
                     {
                         Command.CommandText = Command.CommandText + "(BrojNaKP LIKE @BrojNaKP)";
                         Command.Parameters.Add("@BrojNaKP", SqlDbType.NVarChar).Value = Kriterium.BrojNaKP + "%";
-                        prazno = true;
+                        imaUslov = true;
                     }
                     // The area bounds are strict: DoPovrsina excludes equal values here and
                     // OdPovrsina does the same below. Because 0 means "no bound", 0 cannot be used
                     // as a real limit.
                     if (Kriterium.DoPovrsina != 0)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
                         Command.CommandText = Command.CommandText + "(povrsina < @DoPovrsina)";
                         Command.Parameters.Add("@DoPovrsina", SqlDbType.Float).Value = Kriterium.DoPovrsina;
-                        prazno = true;
+                        imaUslov = true;
                     }
                     // The enum's integer value is compared with the stored column. Line 77 and the
                     // other save code store these flags as (int).
                     if (Kriterium.ImaPat != DaNeNepotrebnoEnum.Непотребно)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (pat = " + Convert.ToString((int)Kriterium.ImaPat) + ")";
                     }
                     if (Kriterium.Kanalizacija != DaNeNepotrebnoEnum.Непотребно)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (Kanalizacija = " + Convert.ToString((int)Kriterium.Kanalizacija) + ")";
                     }
                     // PatOddalecenost is also a strict upper bound, and 0 switches the filter off.
                     if (Kriterium.OddalecenostPat != 0)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (PatOddalecenost < @OddalecenostPat)";
                         Command.Parameters.Add("@OddalecenostPat", SqlDbType.Float).Value = Kriterium.OddalecenostPat;
                     }
                     if (Kriterium.OdPovrsina != 0)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (Povrsina > @OdPovrsina)";
                         Command.Parameters.Add("@OdPovrsina", SqlDbType.Float).Value = Kriterium.OdPovrsina;
                     }
                     if (Kriterium.OpfatID != 0)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (OpfatID = " + Convert.ToString(Kriterium.OpfatID) + ")";
                     }
                     if (Kriterium.PatID != 0)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (PatKategorijaID = " + Convert.ToString(Kriterium.PatID) + ")";
                     }
                     if (Kriterium.KatastarID != 0)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (KatKlasaID = " + Convert.ToString(Kriterium.KatastarID) + ")";
                     }
                     if (Kriterium.Struja != DaNeNepotrebnoEnum.Непотребно)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (Struja = " + Convert.ToString((int)Kriterium.Struja) + ")";
                     }
                     if (Kriterium.Telefon != DaNeNepotrebnoEnum.Непотребно)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (Telefon = " + Convert.ToString((int)Kriterium.Telefon) + ")";
                     }
                     if (Kriterium.Vodovod != DaNeNepotrebnoEnum.Непотребно)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (Vodovod = " + Convert.ToString((int)Kriterium.Vodovod) + ")";
                     }
                     if (Kriterium.ZonaID != 0)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (ZonaID = " + Convert.ToString(Kriterium.ZonaID) + ")";
                     }
                     if (Kriterium.SeKoristi != DaNeNepotrebnoEnum.Непотребно)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
-                        prazno = true;
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
+                        imaUslov = true;
                         Command.CommandText = Command.CommandText + " (SeKoristi = " + Convert.ToString((int)Kriterium.SeKoristi) + ")";
                     }
                     if (Kriterium.ImotenList != "")
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
                         Command.CommandText = Command.CommandText + "(BrImotenList LIKE @ImotenList )";
                         Command.Parameters.Add("@ImotenList", SqlDbType.NVarChar).Value = Kriterium.ImotenList + "%";
-                        prazno = true;
+                        imaUslov = true;
                     }
                     // KatastarskaOpstina in the criteria is an ID, and 0 means "any".
                     if (Kriterium.KatastarskaOpstina != 0)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
                         Command.CommandText = Command.CommandText + "(KatastarskaOpstinaID = " + Kriterium.KatastarskaOpstina.ToString() + ")";
-                        prazno = true;
+                        imaUslov = true;
                     }
                     if (Kriterium.NivoUrbPlaniraweID != 0)
                     {
-                        if (prazno) Command.CommandText = Command.CommandText + " AND ";
+                        if (imaUslov) Command.CommandText = Command.CommandText + " AND ";
                         Command.CommandText = Command.CommandText + "(NivoPlaniraweID = "+Kriterium.NivoUrbPlaniraweID.ToString()+")";
-                        prazno = true;
+                        imaUslov = true;
                     }
                 }// end if
 

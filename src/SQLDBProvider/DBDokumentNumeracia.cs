@@ -51,7 +51,7 @@ namespace SQLDBProvider
             string updateArhivskiBroj = "UPDATE tblArhiva SET ArhivskiBroj=@ArhivskiBroj " +
                 "WHERE ArhivskiBroj=@OldArhivskiBroj ";
 
-            SqlCommand UpdateStavkiDDV = new SqlCommand(updateArhivskiBroj, this.Connection);
+            SqlCommand UpdateArhiva = new SqlCommand(updateArhivskiBroj, this.Connection);
 
 
 
@@ -76,13 +76,13 @@ namespace SQLDBProvider
 
 
 
-                UpdateStavkiDDV.Transaction = trans;
+                UpdateArhiva.Transaction = trans;
 
-                UpdateStavkiDDV.Parameters.Add("@OldArhivskiBroj", SqlDbType.Int).Value = oldArhivskiBroj;
-                UpdateStavkiDDV.Parameters.Add("@ArhivskiBroj", SqlDbType.Int).Value = NextArhivskiBroj;
+                UpdateArhiva.Parameters.Add("@OldArhivskiBroj", SqlDbType.Int).Value = oldArhivskiBroj;
+                UpdateArhiva.Parameters.Add("@ArhivskiBroj", SqlDbType.Int).Value = NextArhivskiBroj;
 
 
-                UpdateStavkiDDV.ExecuteNonQuery();
+                UpdateArhiva.ExecuteNonQuery();
 
 
                 trans.Commit();
@@ -203,7 +203,7 @@ namespace SQLDBProvider
             string updateArhivskiBroj = "UPDATE tblArhiva SET " + arhivskaKolona + "=@ArhivskiBroj " +
                 "WHERE " + arhivskaKolona + "=@OldArhivskiBroj ";
 
-            SqlCommand UpdateStavkiDDV = new SqlCommand(updateArhivskiBroj, this.Connection);
+            SqlCommand UpdateArhiva = new SqlCommand(updateArhivskiBroj, this.Connection);
 
 
 
@@ -225,13 +225,13 @@ namespace SQLDBProvider
 
 
 
-                UpdateStavkiDDV.Transaction = trans;
+                UpdateArhiva.Transaction = trans;
 
-                UpdateStavkiDDV.Parameters.Add("@OldArhivskiBroj", SqlDbType.Int).Value = oldArhivskiBroj;
-                UpdateStavkiDDV.Parameters.Add("@ArhivskiBroj", SqlDbType.Int).Value = NextArhivskiBroj;
+                UpdateArhiva.Parameters.Add("@OldArhivskiBroj", SqlDbType.Int).Value = oldArhivskiBroj;
+                UpdateArhiva.Parameters.Add("@ArhivskiBroj", SqlDbType.Int).Value = NextArhivskiBroj;
 
 
-                UpdateStavkiDDV.ExecuteNonQuery();
+                UpdateArhiva.ExecuteNonQuery();
 
 
                 trans.Commit();
@@ -261,7 +261,7 @@ namespace SQLDBProvider
 
         public string ProizvodNextSifra()
         {
-            string bodovnaNo = "";
+            string novaSifra = "";
             int resultInt = 0;
             try
             {
@@ -296,15 +296,15 @@ namespace SQLDBProvider
                 // With 1234 as the highest it is "001235". A value of a million or more gives more
                 // than six digits.
                 resultInt++;
-                bodovnaNo = String.Format("{0:D6}", resultInt);
+                novaSifra = String.Format("{0:D6}", resultInt);
             }
 
-            return bodovnaNo;
+            return novaSifra;
         }
 
         public bool ProveriProizvodSifra(string sifra)
         {
-            bool rece = false;
+            bool postoi = false;
             int broj = 0;
 
             try
@@ -312,7 +312,7 @@ namespace SQLDBProvider
                 // Each branch gives one count. UNION removes duplicates and the descending order
                 // puts the larger count first, so the result is above zero when either table holds
                 // the code.
-                string selectStr2 = "select  count(ProizvodSifra) as Broj " +
+                string selectStr = "select  count(ProizvodSifra) as Broj " +
                     " from tblProizvod " +
                     " where ProizvodSifra=@ProizvodSifra " +
                     " UNION " +
@@ -323,12 +323,12 @@ namespace SQLDBProvider
 
 
 
-                SqlCommand selectStavkaCommand2 = new SqlCommand(selectStr2, this.Connection);
-                selectStavkaCommand2.Parameters.Add("@ProizvodSifra", SqlDbType.NVarChar).Value = sifra;
-                selectStavkaCommand2.Parameters.Add("@ProizvodSifra1", SqlDbType.NVarChar).Value = sifra;
+                SqlCommand selectCommand = new SqlCommand(selectStr, this.Connection);
+                selectCommand.Parameters.Add("@ProizvodSifra", SqlDbType.NVarChar).Value = sifra;
+                selectCommand.Parameters.Add("@ProizvodSifra1", SqlDbType.NVarChar).Value = sifra;
 
 
-                object res = selectStavkaCommand2.ExecuteScalar();
+                object res = selectCommand.ExecuteScalar();
 
 
                 broj = int.Parse(res.ToString());
@@ -336,11 +336,11 @@ namespace SQLDBProvider
 
                 if (broj > 0)
                 {
-                    rece = true;
+                    postoi = true;
                 }
                 else
                 {
-                    rece = false;
+                    postoi = false;
                 }
 
 
@@ -351,7 +351,7 @@ namespace SQLDBProvider
             }
 
 
-            return rece;
+            return postoi;
         }
         #endregion
     }
