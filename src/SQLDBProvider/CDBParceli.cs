@@ -262,8 +262,8 @@ namespace SQLDBProvider
                     newParcela = new CParcela();
                     newParcela.BrojNaKP = SDR.GetString("BrojNaKP");
                     newParcela.ID = SDR.GetInt32("ID");
-                    // A zone ID of 0 skips the lookup and leaves Zona as CParcela sets it. Line
-                    // 237 reads Zona.Slika, so Zona must be non-null by then.
+                    // A zone ID of 0 skips the lookup and leaves Zona as CParcela sets it. Zona.Slika
+                    // is read below, so Zona must be non-null by then.
                     if (SDR.GetInt32("ZonaID") != 0)
                         newParcela.Zona = IDBZon.GetZonaPoID(SDR.GetInt32("ZonaID"));
                     newParcela.SeKoristi = (DaNeEnum)Enum.ToObject(typeof(DaNeEnum), SDR.GetInt32("SeKoristi"));
@@ -682,8 +682,8 @@ namespace SQLDBProvider
                         Command.Parameters.Add("@DoPovrsina", SqlDbType.Float).Value = Kriterium.DoPovrsina;
                         imaUslov = true;
                     }
-                    // The enum's integer value is compared with the stored column. Line 77 and the
-                    // other save code store these flags as (int).
+                    // The enum's integer value is compared with the stored column. SnimiParcela and
+                    // the other save code store these flags as (int).
                     if (Kriterium.ImaPat != DaNeNepotrebnoEnum.Непотребно)
                     {
                         if (imaUslov) Command.CommandText = Command.CommandText + " AND ";

@@ -341,7 +341,7 @@ namespace SQLDBProvider
         /// <returns>bool - да(true) не (false) </returns>
         public bool CheckRequestPermission(string lice, string permissionPath)
         {
-            // Any failure to get a count leaves the answer as false.
+            // No count leaves the answer as false; an exception reaches the caller.
             bool retVal = false;
 
             try
