@@ -541,7 +541,7 @@ namespace SQLDBProvider
         /// Returns all parcels of one zone. This query has no municipality join, so ImotenList and
         /// KatastarskaOpstina are not filled on the returned parcels.
         /// </summary>
-        public List<CParcela> GetAllParceliPoDelString( int ZonaID)
+        public List<CParcela> GetAllParceliPoZona( int ZonaID)
         {
             
             IDBZoni IDBZon = oXDBProviderManager.DBProviders.GetProvider<IDBZoni>();
