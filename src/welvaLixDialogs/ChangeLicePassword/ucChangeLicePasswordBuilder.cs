@@ -16,8 +16,8 @@ namespace welvaLix.Dialogs.ChangeLicePassword
 
         public override ZalmeDor.GUI.IDialogContent Build(object[] constructorValues)
         {
-            // The first value must be the licence; any other type passes null, and an empty array
-            // throws.
+            // The first value must be the person (CLice); any other type passes null, and an empty
+            // array throws.
             return new ucChangeLicePassword(constructorValues[0] as CLice);
         }
 
