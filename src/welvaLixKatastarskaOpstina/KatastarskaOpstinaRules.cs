@@ -24,8 +24,8 @@ namespace welvaLix.KatastarskaOpstina
         /// </summary>
         bool RuleNoEmptyText(object target, Rule rule)
         {
-            PropertyDescriptor pp = TypeDescriptor.GetProperties(typeof(CKatastarskaOpstina))[rule.Property];
-            object val = pp == null ? null : pp.GetValue(target);
+            PropertyDescriptor property = TypeDescriptor.GetProperties(typeof(CKatastarskaOpstina))[rule.Property];
+            object val = property == null ? null : property.GetValue(target);
             return val != null && !String.IsNullOrEmpty(val.ToString());
         }
     }
