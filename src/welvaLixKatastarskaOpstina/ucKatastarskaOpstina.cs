@@ -76,7 +76,6 @@ namespace welvaLix.KatastarskaOpstina
             m_EditNavigateOpstina.Deleting += new CancelEventHandler(m_EditNavigateOpstina_Deleting);
 
             dgKatastarskiOpstini.Focus();
-            dgKatastarskiOpstini.Focus();
         }
 
         #region Action Nenigate event handlers
