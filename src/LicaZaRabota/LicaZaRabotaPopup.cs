@@ -7,8 +7,8 @@ using ZalmeDor;
 namespace LicaZaRabota
 {
     /// <summary>
-    /// Drop-down picker of CLice records that stores the Lice value and shows LiceIme as the
-    /// visible text.
+    /// Drop-down picker of CLice records, the chosen one given by Current; ValueMember (Lice)
+    /// and DataMember (LiceIme) are the properties handed to its searches.
     /// </summary>
     public class LicaZaRabotaPopup:oXBindPopupForm<CLice>
     {
