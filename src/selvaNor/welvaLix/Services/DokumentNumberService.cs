@@ -67,9 +67,9 @@ namespace welvaLix.Services
 
             IDBConfigProvider idbConfigProvider = (IDBConfigProvider)oXDBProviderManager.DBProviders.GetProvider(typeof(IDBConfigProvider));
             IConfigObject cObject = idbConfigProvider.GetConfig("IZVSITEL_SIFRA");
-            string godina = cObject.Vrednost;
+            string prefiks = cObject.Vrednost;
 
-            return string.Format("{0}{1}", godina, broj.ToString("000"));
+            return string.Format("{0}{1}", prefiks, broj.ToString("000"));
         }
     }
 }

@@ -19,9 +19,9 @@ namespace welvaLix.Services
             new welvaLix.Printing.CPrint().PrintPodatociParcela(Parcela);
         }
 
-        public void PrintSpisokParceli(List<CParcela> Parcela)
+        public void PrintSpisokParceli(List<CParcela> Parceli)
         {
-            new welvaLix.Printing.CPrint().PrintSpisokParceli(Parcela);
+            new welvaLix.Printing.CPrint().PrintSpisokParceli(Parceli);
         }
     }
 }
