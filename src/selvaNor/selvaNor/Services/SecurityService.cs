@@ -50,16 +50,14 @@ namespace selvaNor.Services
                     return true;
 
                 IDBSecurityProvider idbSecurity = (IDBSecurityProvider)(oXDBProviderManager.DBProviders.GetProvider(typeof(IDBSecurityProvider)));
-                bool result=idbSecurity.CheckRequestPermission(oXGlobal.Lice.Lice, req.PermissionPath);
-                return result;
+                return idbSecurity.CheckRequestPermission(oXGlobal.Lice.Lice, req.PermissionPath);
                 
             }
             catch (Exception ex)
             {
                 // Any failure, including a null obj, is logged as fatal and then the request is
                 // denied.
-                string error="SecurityService.CheckRequestPermission: " + ex.ToString();
-                Log.Fatal(error);
+                Log.Fatal("SecurityService.CheckRequestPermission: " + ex.ToString());
             }
 
             return false;
