@@ -125,8 +125,7 @@ namespace SecurityEditor
                     // constructor's oXSecurity.Sort() only orders the source collection.
                     permissions.Sort();
                     m_PermissionBindingSource.Bind(permissions, false);
-                    List<CLice> licinja = provider.GetLicaByGroup(m_GrupiTree.SelectedCategoryID);
-                    m_LicaBindingSource.Bind(licinja, false);
+                    m_LicaBindingSource.Bind(provider.GetLicaByGroup(m_GrupiTree.SelectedCategoryID), false);
                     m_CommandPermissions.Enabled = true;
                     m_CommandsLica.Enabled = true;
                 }
