@@ -76,10 +76,10 @@ namespace welvaLix.Prasalnici
                 IDBParceli dataProvider = (IDBParceli)oXDBProviderManager.DBProviders.GetProvider(typeof(IDBParceli));
                 // Бара по ID
                 int katOpst = 0;
-                int broj = 0;
+                int zonaID = 0;
                 // Parcels are searched by partial string whatever property was filtered on; there
                 // is no separate name branch here.
-                m_ParceliBinding.Bind(dataProvider.GetAllParceliPoDelString(katOpst, broj, expresion), false);
+                m_ParceliBinding.Bind(dataProvider.GetAllParceliPoDelString(katOpst, zonaID, expresion), false);
                 base.BindingSource.Bind(m_ParceliBinding, false);
             }
             // When nothing matches, the typed text is offered as a new unsaved parcel with that

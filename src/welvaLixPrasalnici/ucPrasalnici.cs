@@ -354,8 +354,8 @@ namespace welvaLix.Prasalnici
             if (m_ParceliBindingSource.Current != null)
             {
 
-                CPrint lppm = new CPrint();
-                lppm.PrintPodatociParcela(m_ParceliBindingSource.Current);
+                CPrint print = new CPrint();
+                print.PrintPodatociParcela(m_ParceliBindingSource.Current);
             }
 
         }
@@ -365,7 +365,7 @@ namespace welvaLix.Prasalnici
             // With an empty result list, nothing is printed.
             if (m_ParceliBindingSource.List.Count != 0)
             {
-                CPrint lppm = new CPrint();
+                CPrint print = new CPrint();
                 List<CParcela> parcelist = new List<CParcela>();
                 // The binding list is copied into a typed List<CParcela> for the print call. An
                 // item of another type would throw an InvalidCastException in this foreach.
@@ -374,7 +374,7 @@ namespace welvaLix.Prasalnici
                     parcelist.Add(iparcela);
                 }
 
-                lppm.PrintSpisokParceli(parcelist);
+                print.PrintSpisokParceli(parcelist);
             }
 
         }
