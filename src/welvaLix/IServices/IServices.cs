@@ -6,7 +6,7 @@ namespace welvaLix.IServices
     public interface IPrintService
     {
         void PrintPodatociParcela(CParcela Parcela);
-        void PrintSpisokParceli(List<CParcela> Parcela);
+        void PrintSpisokParceli(List<CParcela> Parceli);
     }
 
     public interface IDokumentNumberService
