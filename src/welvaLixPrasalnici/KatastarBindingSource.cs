@@ -6,8 +6,8 @@ using ZalmeDor.DataBinding;
 namespace welvaLix.Prasalnici
 {
     /// <summary>
-    /// Binding source for the cadastral class entries form; each new item starts as an empty
-    /// CKlasiKatastar.
+    /// Binding source for the cadastral class box and popup of the queries screen; each new item
+    /// starts as an empty CKlasiKatastar.
     /// </summary>
     public class KatastarBindingSource : oXBindingSource<CKlasiKatastar>
     {
