@@ -57,7 +57,7 @@ namespace welvaLix.KatastarskiParceli {
         }
 
         bool RuleNoZona(object target, Rule rule) {
-            CParcela pp1 = target as CParcela;
+            CParcela parcela = target as CParcela;
             System.ComponentModel.PropertyDescriptorCollection props = System.ComponentModel.TypeDescriptor.GetProperties(typeof(CParcela));
             if (props != null) {
                 foreach (System.ComponentModel.PropertyDescriptor pp in props) {
@@ -65,7 +65,7 @@ namespace welvaLix.KatastarskiParceli {
                         object val = pp.GetValue(target);
                         // A zone counts as chosen only when its ZonaID is 1 or more, so a Zona
                         // object with ID 0 still fails.
-                        if (val == null || pp1.Zona.ZonaID<1)
+                        if (val == null || parcela.Zona.ZonaID<1)
                             return false;
                     }
                 }
@@ -74,7 +74,7 @@ namespace welvaLix.KatastarskiParceli {
         }
 
         bool RuleNoOpstina(object target, Rule rule) {
-            CParcela pp1 = target as CParcela;
+            CParcela parcela = target as CParcela;
             System.ComponentModel.PropertyDescriptorCollection props = System.ComponentModel.TypeDescriptor.GetProperties(typeof(CParcela));
             if (props != null) {
                 foreach (System.ComponentModel.PropertyDescriptor pp in props) {
@@ -82,7 +82,7 @@ namespace welvaLix.KatastarskiParceli {
                         object val = pp.GetValue(target);
                         // Same rule as the zone: a municipality with ID below 1 is treated as not
                         // chosen.
-                        if (val == null || pp1.KatastarskaOpstina.ID<1)
+                        if (val == null || parcela.KatastarskaOpstina.ID<1)
                             return false;
                     }
                 }
