@@ -84,13 +84,9 @@ namespace welvaLix.KatastarskiParceli
                 IDBParceli oPrvider
                     = (IDBParceli)oXDBProviderManager.DBProviders.GetProvider(typeof(IDBParceli));
 
-                List<CParcela> PainList = new List<CParcela>();
-
                 // Opstina and Zona must be set before typing, otherwise the search uses their
                 // default of 0.
-                PainList = oPrvider.BarajParceliPoImotenListDelString(Opstina, Zona, expresion);
-
-                this.m_ParceliBinding.Bind(PainList, false);
+                this.m_ParceliBinding.Bind(oPrvider.BarajParceliPoImotenListDelString(Opstina, Zona, expresion), false);
 
                 this.BindingSource.Bind(m_ParceliBinding, false);
             

@@ -81,13 +81,9 @@ namespace welvaLix.KatastarskiParceli
                     IDBParceli oProvider
                     = (IDBParceli)oXDBProviderManager.DBProviders.GetProvider(typeof(IDBParceli));
 
-                    List<CParcela> list = new List<CParcela>();
-
-                    list =  oProvider.GetAllParceliPoDelString(Opstina,Zona,expresion);
-
                     // An empty result empties the parcel binding too, so earlier matches do not
                     // show again when it is rebound below.
-                    this.m_ParceliBinding.Bind(list, false);
+                    this.m_ParceliBinding.Bind(oProvider.GetAllParceliPoDelString(Opstina,Zona,expresion), false);
                     
                 }
 

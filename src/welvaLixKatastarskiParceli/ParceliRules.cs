@@ -16,14 +16,11 @@ namespace welvaLix.KatastarskiParceli {
         /// </summary>
         public ParceliRules()
         {
-            Rule r1 = new Rule("BrojNaKP", "Empty text", "BrojNaKP");
-            AddRule(r1, new RuleHandler(RuleNoEmptyText));
+            AddRule(new Rule("BrojNaKP", "Empty text", "BrojNaKP"), new RuleHandler(RuleNoEmptyText));
 
-            Rule r2 = new Rule("Zona", "Empty text", "Zona");
-            AddRule(r2, new RuleHandler(RuleNoZona));
+            AddRule(new Rule("Zona", "Empty text", "Zona"), new RuleHandler(RuleNoZona));
 
-            Rule r3 = new Rule("KatastarskaOpstina", "Empty text", "KatastarskaOpstina");
-            AddRule(r3, new RuleHandler(RuleNoOpstina));
+            AddRule(new Rule("KatastarskaOpstina", "Empty text", "KatastarskaOpstina"), new RuleHandler(RuleNoOpstina));
         }
 
         /// <summary>
