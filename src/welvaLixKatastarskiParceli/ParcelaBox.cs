@@ -228,10 +228,10 @@ namespace welvaLix.KatastarskiParceli
                 for (int i = 0; i < arr.Length; i++)
 			    {
                     arr[i].X 
-                        = (int)Convert.ToInt32(arr[i].X * this.KoeficientZoom);
+                        = Convert.ToInt32(arr[i].X * this.KoeficientZoom);
 
                     arr[i].Y
-                        = (int)Convert.ToInt32(arr[i].Y * this.KoeficientZoom);
+                        = Convert.ToInt32(arr[i].Y * this.KoeficientZoom);
 			    }
 
                 Graphics gdi = Graphics.FromImage(m_WorkingImage);

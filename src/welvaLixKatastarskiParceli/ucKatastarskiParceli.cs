@@ -457,7 +457,7 @@ namespace welvaLix.KatastarskiParceli
 
 
             dgSopstvenici.BindCollumnAttributeType = typeof(SopstveniciColumnAttribute);
-            ((DataGridView)dgSopstvenici).DataSource = m_SopstveniciBindingSource;
+            dgSopstvenici.DataSource = m_SopstveniciBindingSource;
 
             m_EditNavigate.Deleting += new System.ComponentModel.CancelEventHandler(m_EditNavigate_Deleting);
             m_EditNavigate.EndingEdit += new System.ComponentModel.CancelEventHandler(m_EditNavigate_EndingEdit);
