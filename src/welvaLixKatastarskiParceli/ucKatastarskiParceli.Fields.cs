@@ -176,9 +176,9 @@ namespace welvaLix.KatastarskiParceli
         #region Binding Sources
 
         /// <summary>
-        /// One binding source per lookup table. The parcel source supplies the current record, and
-        /// the others back the popups that pick a zone, coverage, cadastral class, road, cadastral
-        /// municipality and planning level.
+        /// One binding source per table. The parcel source supplies the current record, the owner
+        /// source its owners, and the others back the popups that pick a zone, coverage, cadastral
+        /// class, road, cadastral municipality and planning level.
         /// </summary>
         private ParceliBindingSource m_ParceliBindingSource;
         ZoniBindingSource m_ZoniBindingSource;
@@ -214,12 +214,10 @@ namespace welvaLix.KatastarskiParceli
 
 
         /// <summary>
-        /// Two images are kept for the parcel picture. One holds the image as loaded, and the other
-        /// holds the working copy that is drawn on. Keeping the loaded one separate lets drawing be
-        /// discarded without reloading the file.
+        /// The parcel picture as loaded, from the parcel, its zone or a file. parcelaBox1 draws the
+        /// outline on a copy of its own, so this one stays clean.
         /// </summary>
         System.Drawing.Image m_originalna;
-        System.Drawing.Image m_nacratno;
 
         #endregion
 
@@ -237,8 +235,9 @@ namespace welvaLix.KatastarskiParceli
         #region Primary object
 
         /// <summary>
-        /// The parcel currently being shown or edited. The bound controls read from and write to
-        /// this object.
+        /// Carries the outline drawn during the current edit: btnStopIscrtuvawe_Click writes its
+        /// Koordinati, and saving copies them into the edited parcel unless empty. The bound
+        /// controls work on m_ParceliBindingSource.Current, not on this object.
         /// </summary>
         welvaLix.Data.CParcela Parcela;
 
