@@ -74,9 +74,7 @@ namespace welvaLix.KatastarskiParceli
             btnVnesiSlikaOdNadvor.Enabled = false;
             uccmdSopstvenik.Enabled = false;
             // An empty point array leaves no polygon outlined over the initial image.
-            Point[] kt = new Point[0];
-            Image img = parcelaBox1.InitialImage;
-            parcelaBox1.SetParcela(img, kt);
+            parcelaBox1.SetParcela(parcelaBox1.InitialImage, new Point[0]);
             // A zone or municipality of 0 is written to both popups together, so parcel search and
             // property-sheet search never keep an old filter that differs between the two.
             m_ImotnListPopup.Zona = 0;
