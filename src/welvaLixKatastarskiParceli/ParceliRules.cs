@@ -16,14 +16,11 @@ namespace welvaLix.KatastarskiParceli {
         /// </summary>
         public ParceliRules()
         {
-            Rule r1 = new Rule("BrojNaKP", "Empty text", "BrojNaKP");
-            AddRule(r1, new RuleHandler(RuleNoEmptyText));
+            AddRule(new Rule("BrojNaKP", "Empty text", "BrojNaKP"), new RuleHandler(RuleNoEmptyText));
 
-            Rule r2 = new Rule("Zona", "Empty text", "Zona");
-            AddRule(r2, new RuleHandler(RuleNoZona));
+            AddRule(new Rule("Zona", "Empty text", "Zona"), new RuleHandler(RuleNoZona));
 
-            Rule r3 = new Rule("KatastarskaOpstina", "Empty text", "KatastarskaOpstina");
-            AddRule(r3, new RuleHandler(RuleNoOpstina));
+            AddRule(new Rule("KatastarskaOpstina", "Empty text", "KatastarskaOpstina"), new RuleHandler(RuleNoOpstina));
         }
 
         /// <summary>
@@ -57,7 +54,7 @@ namespace welvaLix.KatastarskiParceli {
         }
 
         bool RuleNoZona(object target, Rule rule) {
-            CParcela pp1 = target as CParcela;
+            CParcela parcela = target as CParcela;
             System.ComponentModel.PropertyDescriptorCollection props = System.ComponentModel.TypeDescriptor.GetProperties(typeof(CParcela));
             if (props != null) {
                 foreach (System.ComponentModel.PropertyDescriptor pp in props) {
@@ -65,7 +62,7 @@ namespace welvaLix.KatastarskiParceli {
                         object val = pp.GetValue(target);
                         // A zone counts as chosen only when its ZonaID is 1 or more, so a Zona
                         // object with ID 0 still fails.
-                        if (val == null || pp1.Zona.ZonaID<1)
+                        if (val == null || parcela.Zona.ZonaID<1)
                             return false;
                     }
                 }
@@ -74,7 +71,7 @@ namespace welvaLix.KatastarskiParceli {
         }
 
         bool RuleNoOpstina(object target, Rule rule) {
-            CParcela pp1 = target as CParcela;
+            CParcela parcela = target as CParcela;
             System.ComponentModel.PropertyDescriptorCollection props = System.ComponentModel.TypeDescriptor.GetProperties(typeof(CParcela));
             if (props != null) {
                 foreach (System.ComponentModel.PropertyDescriptor pp in props) {
@@ -82,7 +79,7 @@ namespace welvaLix.KatastarskiParceli {
                         object val = pp.GetValue(target);
                         // Same rule as the zone: a municipality with ID below 1 is treated as not
                         // chosen.
-                        if (val == null || pp1.KatastarskaOpstina.ID<1)
+                        if (val == null || parcela.KatastarskaOpstina.ID<1)
                             return false;
                     }
                 }

@@ -1,264 +1,511 @@
-using System.Windows.Forms;
-using ZalmeDor.GUI;
-using welvaLix.Data;
-using ZalmeDor.DataBinding;
-using ZalmeDor.Controls;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
 using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using System.Drawing.Imaging;
+using ZalmeDor.GUI;
+using ZalmeDor.Controls;
+using ZalmeDor.Controls.Popup;
+using welvaLix.Data;
+using ZalmeDor;
+using System.Reflection;
+using welvaLix.KatastarskiParceli;
+using ZalmeDor.oXMultiLang;
 
 namespace welvaLix.KatastarskiParceli
 {
-    public partial class ucKatastarskiParceli : BaseWindowContent 
+    public partial class ucKatastarskiParceli : BaseWindowContent
     {
-        #region Designer components
+        CSearch m_Search = new CSearch();
 
-        private System.ComponentModel.IContainer components;
-        private ZalmeDor.Controls.oXMultilangGroupControl oXMultilangGroupControl1;
-        private ZalmeDor.Controls.ucCommndButtons cmdParceli;
-        private ZalmeDor.Controls.oXradioButton radDrzavna;
-        private ZalmeDor.Controls.oXMultilangLabel btxtGradDalecina;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel8;
-        private ZalmeDor.Controls.BindNumericTextBox btxtPristapenPatDalecina;
-        private ZalmeDor.Controls.BindEnumComboBox bcmbPristapenPat;
-        private System.Windows.Forms.Label label4;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel11;
-        private ZalmeDor.Controls.BindEnumComboBox bcmbVodovod;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label1;
-        private ZalmeDor.Controls.BindNumericTextBox btxtTelDalecina;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel17;
-        private System.Windows.Forms.Label label6;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel14;
-        private ZalmeDor.Controls.BindEnumComboBox bcmbElEnergija;
-        private ZalmeDor.Controls.BindNumericTextBox btxtKanDalecina;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel13;
-        private ZalmeDor.Controls.BindTextBox btxtKatPat;
-        private ZalmeDor.Controls.BindTextBox btxtDrugoMislewe;
-        private ZalmeDor.Controls.BindEnumComboBox bcmbHidrosistem;
-        private ZalmeDor.Controls.BindEnumComboBox bcmbMuzej;
-        private ZalmeDor.Controls.BindTextBox btxtZabeleska;
-        private ZalmeDor.Controls.BindTextBox btxtOpis;
-        private System.Windows.Forms.TabControl tabKontrola;
-        private System.Windows.Forms.TabPage tabPage1;
-        private ZalmeDor.Controls.BindTextBox btxtOpisParcela;
-        private ZalmeDor.Controls.BindTextBox btxtKlasaOpfat;
-        private ZalmeDor.Controls.BindTextBox btxtParcelaBroj;
-        private ZalmeDor.Controls.BindTextBox btxtZona;
-        private ZalmeDor.Controls.BindTextBox btxtKatKlasa;
-        private ZalmeDor.Controls.BindNumericTextBox btxtPovrsina;
-        private ZalmeDor.Controls.PopupFormControler pfcParcelaBroj;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel1;
-        private ZalmeDor.Controls.oXComboBox cmbKatKlasa;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel2;
-        private ZalmeDor.Controls.BindEnumComboBox bcmbKoristewe;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel6;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel4;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel5;
-        private ZalmeDor.Controls.oXComboBox cmbOpfat;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel3;
-        private System.Windows.Forms.TabPage tabPage2;
-        private ZalmeDor.Controls.oXMultilangGroupControl oXMultilangGroupControl2;
-        private ZalmeDor.Controls.oXradioButton radPrivatna;
-        private System.Windows.Forms.TabPage tabPage3;
-        private ZalmeDor.Controls.oXMultilangGroupControl oXMultilangGroupControl4;
-        private System.Windows.Forms.Label label8;
-        private ZalmeDor.Controls.BindNumericTextBox btxtTelefonDalecina;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel25;
-        private ZalmeDor.Controls.BindEnumComboBox bcmbTelefon;
-        private System.Windows.Forms.Label label9;
-        private ZalmeDor.Controls.BindNumericTextBox btxtStrujaDalecina;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel27;
-        private ZalmeDor.Controls.BindEnumComboBox bcmbStruja;
-        private System.Windows.Forms.Label label10;
-        private ZalmeDor.Controls.BindNumericTextBox btxtKanalizacijaDalecina;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel29;
-        private ZalmeDor.Controls.BindEnumComboBox bcmbKanalizacija;
-        private System.Windows.Forms.Label label11;
-        private ZalmeDor.Controls.BindNumericTextBox btxtDalVodovod;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel30;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel31;
-        private ZalmeDor.Controls.BindEnumComboBox bcmcVodovod;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel18;
-        private System.Windows.Forms.Label label2;
-        private ZalmeDor.Controls.BindNumericTextBox btxtDalecinaGrad;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel7;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel9;
-        private ZalmeDor.Controls.BindNumericTextBox btxtMagistralenPatDalecina;
-        private System.Windows.Forms.TabPage tabPage5;
-        private ZalmeDor.Controls.oXMultilangGroupControl oXMultilangGroupControl6;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel22;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel21;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel20;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel19;
-        private ZalmeDor.Controls.PopupFormControler pfcZona;
-        private ZalmeDor.Controls.PopupFormControler pfcKlasaKatastarska;
-        private ZalmeDor.Controls.PopupFormControler pfcOpfatUrbanizam;
-        private ZalmeDor.Controls.BindTextBox btxtEMBG;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel16;
-        private ZalmeDor.Controls.BindTextBox btxtIme;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel15;
-        private ZalmeDor.Controls.BindTextBox btxtPrezime;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel12;
-        private ZalmeDor.Controls.BindTextBox btxtFirma;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel10;
-        private ZalmeDor.Controls.BindCheckBox bcbProdazba;
-        private ZalmeDor.Controls.BindTextBox btxtTelefon;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel34;
-        private ZalmeDor.Controls.BindTextBox btxtAdresa;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel33;
-        private ZalmeDor.Controls.BindTextBox btxtKontakt;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel32;
-        private ZalmeDor.Controls.BindNumericTextBox btxtCena;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel35;
-        private ZalmeDor.Controls.oXMultilangGroupControl oXMultilangGroupControl3;
-        private ZalmeDor.DataBinding.oXDataGrid dgSopstvenici;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel36;
-        private ZalmeDor.Controls.ucCommndButtons uccmdSopstvenik;
-        private System.Windows.Forms.TabPage tabPage4;
-        /// <summary>
-        /// Control that shows the parcel image or drawing. The start, stop and load-from-file
-        /// buttons below act on it.
-        /// </summary>
-        private ParcelaBox parcelaBox1;
-        private ZalmeDor.Controls.oXMultilangButton btnStopIscrtuvawe;
-        private ZalmeDor.Controls.oXMultilangButton btnStartSlikawe;
-        private ZalmeDor.Controls.oXMultilangButton btnVnesiSlikaOdNadvor;
-        private System.Windows.Forms.OpenFileDialog openFileDialog1;
-        private ZalmeDor.Controls.PopupFormControler pfcPatista;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel24;
-        /// <summary>
-        /// Slider placed on the image tab next to the parcel box.
-        /// </summary>
-        private System.Windows.Forms.TrackBar tBar;
-        private System.Windows.Forms.Panel panel3;
-        private ZalmeDor.Controls.BindTextBox btxtImotenList;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel28;
-        private ZalmeDor.Controls.BindTextBox btxtKatastarskaOpstina;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel26;
-        private ZalmeDor.Controls.PopupFormControler pfcKatastarskaOPSTINA;
-        private ZalmeDor.Controls.oXMultilangGroupControl oXMultilangGroupControl7;
-        private ZalmeDor.Controls.oXMultilangGroupControl oXMultilangGroupControl5;
-        private ZalmeDor.Controls.PopupFormControler pfcNivoPlanirawe;
-        private ZalmeDor.Controls.BindTextBox btxtNivoPlanirawe;
-        private ZalmeDor.Controls.oXMultilangLabel oXMultilangLabel23;
-        private ZalmeDor.Controls.PopupFormControler pfcImotenList;
-        private ZalmeDor.Controls.oXMultilangGroupControl oXMultilangGroupControl8;
-        private ZalmeDor.DataBinding.oXDataGrid dgParceli;
-
-        #endregion
-
-        #region Manual Component declaration
+        string brojParcela = "";
+        string BrImotenList = "";
+        Point[] OriginalniTocki = new Point[0];
 
         /// <summary>
-        /// The list source behind the parcel grid. It is declared here rather than in the designer
-        /// region, so it is not released by the components container. Anything it holds must be
-        /// released elsewhere.
+        /// Builds the parcel screen. The order matters: the data bindings and popups are created
+        /// first, because DisableKompnents right after sets Zona and Opstina on m_ImotnListPopup
+        /// and m_PopupParceli, which are only assigned inside InitializeDataBind.
         /// </summary>
-        private KatastarskiParceliListaBindingSource m_Lista;
-        #region CRUD commnads
-
-        //All CRUD comands
-        private ZalmeDor.Controls.oXEditNavigateEx m_EditNavigate;
-        /// <summary>
-        /// This second navigator drives adding, editing and removing owners. It is separate from
-        /// the parcel navigator, so owner rows can be edited while the parcel itself stays on one
-        /// record.
-        /// </summary>
-        private ZalmeDor.Controls.oXEditNavigateEx m_EditNavigateSopstvenici;
-        
-        /// <summary>
-        /// Flag for a change made to the owners of the current parcel. It lets owner edits be told
-        /// apart from edits to the parcel fields.
-        /// </summary>
-        private bool m_SmenetSopstvenik;
-
-        #endregion
-
-        #region Binding Sources
-
-        /// <summary>
-        /// One binding source per lookup table. The parcel source supplies the current record, and
-        /// the others back the popups that pick a zone, coverage, cadastral class, road, cadastral
-        /// municipality and planning level.
-        /// </summary>
-        private ParceliBindingSource m_ParceliBindingSource;
-        ZoniBindingSource m_ZoniBindingSource;
-        OpfatBindingSource m_OpfatBindingSource;
-        KatastarBindingSource m_KatastarBindingSource;
-        SopstveniciBindingSource m_SopstveniciBindingSource;
-        PatistaBindingSource m_PatistaBindingSource;
-        KatastarskaOpstinaBindingSource m_KatastarskaOpstinaBindingSource;
-        NivoUrbPlaniraweBindingSource m_NivoPlanirawe;
-
-        #endregion
-
-        #region Popups
-
-
-        /// <summary>
-        /// Popup pickers paired with the popup controllers declared above. Each is kept as a field
-        /// so the same instance is reused for every lookup instead of being rebuilt.
-        /// </summary>
-        ParceliPopup m_PopupParceli;
-        ZoniPopup m_ZoniPopup;
-        OpfatPopup m_PopupOpfat;
-        KatastarPopup m_KatastarPopup;
-        PatistaPopup m_PatistaPopup;
-        KatastarOpstinaPopup m_KatastarskaOpstinaPopup;
-        ImotenListPopup m_ImotnListPopup;
-        NivoPlanirawePopup m_NivoPlanirawePopup;
-
-        
-        #endregion
-
-        #region MapHandlers
-
-
-        /// <summary>
-        /// Two images are kept for the parcel picture. One holds the image as loaded, and the other
-        /// holds the working copy that is drawn on. Keeping the loaded one separate lets drawing be
-        /// discarded without reloading the file.
-        /// </summary>
-        System.Drawing.Image m_originalna;
-        System.Drawing.Image m_nacratno;
-
-        #endregion
-
-        #region Rules
-
-        /// <summary>
-        /// Validation rules for a parcel, held for the lifetime of the screen.
-        /// </summary>
-        ParceliRules m_PareceliRule;
-
-        #endregion
-
-        #endregion
-
-        #region Primary object
-
-        /// <summary>
-        /// The parcel currently being shown or edited. The bound controls read from and write to
-        /// this object.
-        /// </summary>
-        welvaLix.Data.CParcela Parcela;
-
-        #endregion
-
-        /// <summary>
-        /// Standard dispose pattern: on an explicit dispose (disposing true) the designer container
-        /// releases every component added to it, then the base class frees its own resources. When
-        /// called from a finalizer (disposing false) managed objects are left alone, because they
-        /// may already have been finalized.
-        /// </summary>
-        protected override void Dispose(bool disposing)
+        public ucKatastarskiParceli()
         {
-            // The null check covers the case where the designer never created the container. That
-            // happens when no component on the form needed one.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            InitializeComponent();
+            // Tab page texts are set in the designer as language keys, and this turns them into
+            // the displayed strings. Calling it a second time would pass already translated text
+            // back in as keys.
+            InitializeMultiLangOfTabControl();
+            InitializeDataBind();
+
+            // The default popup menu items are hidden, so each field's popup menu offers only the
+            // search command added below.
+            pfcParcelaBroj.ShowDefaultMenuItems = false;
+            CPopupCommand komandaParcela = new CPopupCommand(Language.GetString("STR_SearchKP"), "OPIS");
+            CPopupCommand komandaImotenList = new CPopupCommand(Language.GetString("STR_SearchImotenList"), "OPIS");
+            pfcParcelaBroj.AddCommand(komandaParcela, new MethodInvoker(OnKomanda));
+            pfcImotenList.ShowDefaultMenuItems = false;
+            // The property-sheet command opens the property-sheet popup by value.
+            pfcImotenList.AddCommand(komandaImotenList, new MethodInvoker(m_ImotnListPopup.ShowByValueMember));
+
+            // The screen starts in browse mode. The drawing buttons, the parcel image and the
+            // owner commands stay disabled until an edit begins.
+            DisableKompnents();
+            cmdParceli.Focus();
+
+            // All owner commands are allowed here, but uccmdSopstvenik stays disabled until
+            // EnableKomponents runs.
+            uccmdSopstvenik.AllowCancel = true;
+            uccmdSopstvenik.AllowDelete = true;
+            uccmdSopstvenik.AllowEdit = true;
+            uccmdSopstvenik.AllowNew = true;
+            uccmdSopstvenik.AllowSave = true;
         }
+
+        /// <summary>
+        /// Go ispraznuva first imageBox-ot
+        /// </summary>
+        private void DisableKompnents()
+        {
+            btnStartSlikawe.Enabled = false;
+            btnStopIscrtuvawe.Enabled = false;
+            parcelaBox1.Enabled = false;
+            btnVnesiSlikaOdNadvor.Enabled = false;
+            uccmdSopstvenik.Enabled = false;
+            // An empty point array leaves no polygon outlined over the initial image.
+            parcelaBox1.SetParcela(parcelaBox1.InitialImage, new Point[0]);
+            // A zone or municipality of 0 is written to both popups together, so parcel search and
+            // property-sheet search never keep an old filter that differs between the two.
+            m_ImotnListPopup.Zona = 0;
+            m_PopupParceli.Zona = 0;
+            m_PopupParceli.Opstina = 0;
+            m_ImotnListPopup.Opstina = 0;
+
+
+            // The four key fields stay editable outside edit mode as well, so the user can still
+            // type search values into them.
+            btxtKatastarskaOpstina.ReadOnly = false;
+            btxtZona.ReadOnly = false;
+            btxtImotenList.ReadOnly = false;
+            btxtParcelaBroj.ReadOnly = false;
+            radPrivatna.Enabled = false;
+            radDrzavna.Enabled = false;
+            bcbProdazba.Enabled = false;
+            
+            
+            
+        }
+
+        /// <summary>
+        /// Aktivira kontrola na Parcelite i cpe gi lazni nekoj prazni kontroli
+        /// </summary>
+        private void EnableKomponents()
+        {
+            btnStartSlikawe.Enabled = true;
+            btnStopIscrtuvawe.Enabled = true;
+            parcelaBox1.Enabled = true;
+            btnVnesiSlikaOdNadvor.Enabled = true;
+            uccmdSopstvenik.Enabled = true;
+            // A new CParcela is created every time editing starts, so nothing drawn for an earlier
+            // parcel carries over.
+            Parcela = new CParcela();
+
+
+            btxtKatastarskaOpstina.ReadOnly = false;
+            btxtZona.ReadOnly = false;
+            btxtImotenList.ReadOnly = false;
+            btxtParcelaBroj.ReadOnly = false;
+            radDrzavna.Enabled = true;
+            radPrivatna.Enabled = true;
+            bcbProdazba.Enabled = true;
+            
+        }
+
+        /// <summary>
+        /// Go prikazuva popup-ot za parceli spored vrednosta
+        /// </summary>
+        private void OnKomanda()
+        {
+            m_PopupParceli.ShowByValueMember();
+        }
+        /// <summary>
+        /// Inicijalizacija na multijazicniot control tabLabel
+        /// </summary>
+        private void InitializeMultiLangOfTabControl()
+        {
+            foreach (TabPage o in tabKontrola.TabPages)
+            {
+                o.Text = Language.GetString(o.Text);
+            }
+        }
+
+        /// <summary>
+        /// Gi inicijalizira site potrebni bindovi
+        /// </summary>
+        private void InitializeDataBind()
+        {
+            /* tuka se inicijaliziraat sekoj pojedinecno bindingsourceoj(tes kontrola- roditelski pogled*/
+            m_ParceliBindingSource = new ParceliBindingSource();
+
+            m_ZoniBindingSource = new ZoniBindingSource();
+            
+            m_OpfatBindingSource = new OpfatBindingSource();
+
+
+
+            m_KatastarBindingSource = new KatastarBindingSource();
+
+
+            m_SopstveniciBindingSource = new SopstveniciBindingSource();
+
+            m_PatistaBindingSource = new PatistaBindingSource();
+
+
+            m_KatastarskaOpstinaBindingSource = new KatastarskaOpstinaBindingSource();
+            
+            m_NivoPlanirawe = new NivoUrbPlaniraweBindingSource();
+
+            m_Lista = new KatastarskiParceliListaBindingSource();
+
+            // There are two separate edit navigators, one for parcels and one for owners. Each
+            // bound control below has to be paired with the navigator of its own binding source,
+            // or its edits will not follow that source's edit state.
+            m_EditNavigate = new oXEditNavigateEx();
+            m_EditNavigateSopstvenici = new oXEditNavigateEx();
+            m_EditNavigate.BindingSource = m_ParceliBindingSource;
+            m_EditNavigateSopstvenici.BindingSource = m_SopstveniciBindingSource;
+
+            uccmdSopstvenik.EditNavigate = m_EditNavigateSopstvenici;
+            // The owner navigator is placed in a non-edit state before its command bar is shown,
+            // and the bar stays disabled.
+            m_EditNavigateSopstvenici.CancelEdit(true);
+            uccmdSopstvenik.Enabled = false;
+
+
+            cmdParceli.EditNavigate = m_EditNavigate;
+
+            // The parcel navigator is cancelled here, and cancelled again near the end once all
+            // event handlers are attached, so the start-up state also passes through
+            // m_EditNavigate_EditCancel.
+            m_EditNavigate.CancelEdit(true);
+
+            //inicijalizacija na grid-ot
+            dgParceli.BindCollumnAttributeType = typeof(ParceliColumnAttribute);
+            // The grid shows m_Lista and not m_ParceliBindingSource. The list and the edited
+            // record are separate sources.
+            dgParceli.DataSource = m_Lista;
+            
+            btxtParcelaBroj.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtParcelaBroj.iBindingControl.ValueMember = "BrojNaKP";
+            btxtParcelaBroj.iBindingControl.EditNavigate = m_EditNavigate;
+            // Zadolzitelno is set only on the parcel number, zone and cadastral municipality.
+            // These fields are marked as required.
+            btxtParcelaBroj.Zadolzitelno = true;
+
+
+            btxtZona.iBindingControl.BindingSource = m_ParceliBindingSource;
+            // Lookup fields bind to a nested path such as Zona.ZonaIme. They display the name of
+            // the related object, and that object itself is set by the popup's Accept handler.
+            btxtZona.iBindingControl.ValueMember = "Zona.ZonaIme";
+            btxtZona.iBindingControl.EditNavigate = m_EditNavigate;
+            btxtZona.Zadolzitelno = true;
+           
+            btxtPovrsina.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtPovrsina.iBindingControl.ValueMember = "Povrsina";
+            btxtPovrsina.iBindingControl.EditNavigate = m_EditNavigate;
+
+            btxtOpisParcela.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtOpisParcela.iBindingControl.ValueMember = "Opis";
+            btxtOpisParcela.iBindingControl.EditNavigate = m_EditNavigate;
+
+            btxtKlasaOpfat.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtKlasaOpfat.iBindingControl.ValueMember = "Opfat.Ime";
+            btxtKlasaOpfat.iBindingControl.EditNavigate = m_EditNavigate;
+
+
+
+            btxtKatKlasa.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtKatKlasa.iBindingControl.ValueMember = "KatKlasa.Ime";
+            btxtKatKlasa.iBindingControl.EditNavigate = m_EditNavigate;
+
+
+            btxtImotenList.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtImotenList.iBindingControl.ValueMember = "ImotenList";
+            btxtImotenList.iBindingControl.EditNavigate = m_EditNavigate;
+
+            btxtKatastarskaOpstina.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtKatastarskaOpstina.iBindingControl.ValueMember = "KatastarskaOpstina.Ime";
+            btxtKatastarskaOpstina.iBindingControl.EditNavigate = m_EditNavigate;
+            btxtKatastarskaOpstina.Zadolzitelno = true;
+
+            btxtNivoPlanirawe.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtNivoPlanirawe.iBindingControl.ValueMember = "NivoPlanirawe.Ime";           
+            btxtNivoPlanirawe.iBindingControl.EditNavigate = m_EditNavigate;
+
+
+            btxtFirma.iBindingControl.BindingSource = m_SopstveniciBindingSource;
+            btxtFirma.iBindingControl.ValueMember = "Firma";
+            btxtFirma.iBindingControl.EditNavigate = m_EditNavigateSopstvenici;
+
+            btxtPrezime.iBindingControl.BindingSource = m_SopstveniciBindingSource;
+            btxtPrezime.iBindingControl.ValueMember = "Prezime";
+            btxtPrezime.iBindingControl.EditNavigate = m_EditNavigateSopstvenici;
+
+            btxtIme.iBindingControl.BindingSource = m_SopstveniciBindingSource;
+            btxtIme.iBindingControl.ValueMember = "Ime";
+            btxtIme.iBindingControl.EditNavigate = m_EditNavigateSopstvenici;
+
+            btxtEMBG.iBindingControl.BindingSource = m_SopstveniciBindingSource;
+            btxtEMBG.iBindingControl.ValueMember = "EMBG";
+            btxtEMBG.iBindingControl.EditNavigate = m_EditNavigateSopstvenici;
+
+            btxtAdresa.iBindingControl.BindingSource = m_SopstveniciBindingSource;
+            btxtAdresa.iBindingControl.ValueMember = "Adresa";
+            btxtAdresa.iBindingControl.EditNavigate = m_EditNavigateSopstvenici;
+
+            btxtTelefon.iBindingControl.BindingSource = m_SopstveniciBindingSource;
+            btxtTelefon.iBindingControl.ValueMember = "Telefon";
+            btxtTelefon.iBindingControl.EditNavigate = m_EditNavigateSopstvenici;
+
+            btxtKontakt.iBindingControl.BindingSource = m_SopstveniciBindingSource;
+            btxtKontakt.iBindingControl.ValueMember = "Kontakt";
+            btxtKontakt.iBindingControl.EditNavigate = m_EditNavigateSopstvenici;
+
+            btxtCena.iBindingControl.BindingSource = m_SopstveniciBindingSource;
+            btxtCena.iBindingControl.ValueMember = "Cena";
+            btxtCena.iBindingControl.EditNavigate = m_EditNavigateSopstvenici;
+
+            btxtKatPat.iBindingControl.BindingSource = m_ParceliBindingSource;
+            // The path goes through PatKategorijaID, so that member has to be an object with an
+            // Ime property and not a plain ID.
+            btxtKatPat.iBindingControl.ValueMember = "PatKategorijaID.Ime";
+            btxtKatPat.iBindingControl.EditNavigate = m_EditNavigate;
+
+            btxtMagistralenPatDalecina.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtMagistralenPatDalecina.iBindingControl.ValueMember = "PatGlavenOddalecenost";
+            btxtMagistralenPatDalecina.iBindingControl.EditNavigate = m_EditNavigate;
+
+            btxtPristapenPatDalecina.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtPristapenPatDalecina.iBindingControl.ValueMember = "PatOddalecenost";
+            btxtPristapenPatDalecina.iBindingControl.EditNavigate = m_EditNavigate;
+
+
+            btxtDalecinaGrad.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtDalecinaGrad.iBindingControl.ValueMember = "PatGradOddalecenost";
+            btxtDalecinaGrad.iBindingControl.EditNavigate = m_EditNavigate;
+
+
+            btxtDalVodovod.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtDalVodovod.iBindingControl.ValueMember = "VodovodOddalecenost";
+            btxtDalVodovod.iBindingControl.EditNavigate = m_EditNavigate;
+
+
+            btxtKanalizacijaDalecina.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtKanalizacijaDalecina.iBindingControl.ValueMember = "KanalizacijaOddalecenost";
+            btxtKanalizacijaDalecina.iBindingControl.EditNavigate = m_EditNavigate;
+
+
+            btxtStrujaDalecina.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtStrujaDalecina.iBindingControl.ValueMember = "StrujaOddalecenost";
+            btxtStrujaDalecina.iBindingControl.EditNavigate = m_EditNavigate;
+
+
+            btxtTelefonDalecina.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtTelefonDalecina.iBindingControl.ValueMember = "TelefonOddalecenost";
+            btxtTelefonDalecina.iBindingControl.EditNavigate = m_EditNavigate;
+
+
+            btxtDrugoMislewe.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtDrugoMislewe.iBindingControl.ValueMember = "MisleweDrugo";
+            btxtDrugoMislewe.iBindingControl.EditNavigate = m_EditNavigate;
+
+            btxtZabeleska.iBindingControl.BindingSource = m_ParceliBindingSource;
+            btxtZabeleska.iBindingControl.ValueMember = "MisleweZabeleska";
+            btxtZabeleska.iBindingControl.EditNavigate = m_EditNavigate;
+
+            bcmbKoristewe.EnummerationType = typeof(DaNeEnum);
+            bcmbKoristewe.iBindingControl.ValueMember = "SeKoristi";
+            bcmbKoristewe.iBindingControl.BindingSource = m_ParceliBindingSource;
+            bcmbKoristewe.iBindingControl.EditNavigate = m_EditNavigate;
+            // Yes/no combos update the source on each property change and not on validation, so a
+            // choice reaches the record before the focus leaves the combo.
+            bcmbKoristewe.iBindingControl.UpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+
+            bcmbPristapenPat.EnummerationType = typeof(DaNeEnum);
+            bcmbPristapenPat.iBindingControl.ValueMember = "Pat";
+            bcmbPristapenPat.iBindingControl.BindingSource = m_ParceliBindingSource;
+            bcmbPristapenPat.iBindingControl.EditNavigate = m_EditNavigate;
+            bcmbPristapenPat.iBindingControl.UpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            
+
+            bcmcVodovod.EnummerationType = typeof(DaNeEnum);
+            bcmcVodovod.iBindingControl.ValueMember = "Vodovod";
+            bcmcVodovod.iBindingControl.BindingSource = m_ParceliBindingSource;
+            bcmcVodovod.iBindingControl.EditNavigate = m_EditNavigate;
+            bcmcVodovod.iBindingControl.UpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            
+
+            bcmbTelefon.EnummerationType = typeof(DaNeEnum);
+            bcmbTelefon.iBindingControl.ValueMember = "Telefon";
+            bcmbTelefon.iBindingControl.BindingSource = m_ParceliBindingSource;
+            bcmbTelefon.iBindingControl.EditNavigate = m_EditNavigate;
+            bcmbTelefon.iBindingControl.UpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            
+
+            bcmbKanalizacija.EnummerationType = typeof(DaNeEnum);
+            bcmbKanalizacija.iBindingControl.ValueMember = "Kanalizacija";
+            bcmbKanalizacija.iBindingControl.BindingSource = m_ParceliBindingSource;
+            bcmbKanalizacija.iBindingControl.EditNavigate = m_EditNavigate;
+            bcmbKanalizacija.iBindingControl.UpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+
+
+            bcmbStruja.EnummerationType = typeof(DaNeEnum);
+            bcmbStruja.iBindingControl.ValueMember = "Struja";
+            bcmbStruja.iBindingControl.BindingSource = m_ParceliBindingSource;
+            bcmbStruja.iBindingControl.EditNavigate = m_EditNavigate;
+            bcmbStruja.iBindingControl.UpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+
+            // Monuments and hydro system use the three-valued enumeration, while the utility
+            // combos use the two-valued DaNeEnum.
+            bcmbMuzej.EnummerationType = typeof(DaNeNepotrebnoEnum);
+            bcmbMuzej.iBindingControl.ValueMember = "MisleweSpomenici";
+            bcmbMuzej.iBindingControl.BindingSource = m_ParceliBindingSource;
+            bcmbMuzej.iBindingControl.EditNavigate = m_EditNavigate;
+            bcmbMuzej.iBindingControl.UpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+
+
+            bcmbHidrosistem.EnummerationType = typeof(DaNeNepotrebnoEnum);
+            bcmbHidrosistem.iBindingControl.ValueMember = "MisleweHidrosistem";
+            bcmbHidrosistem.iBindingControl.BindingSource = m_ParceliBindingSource;
+            bcmbHidrosistem.iBindingControl.EditNavigate = m_EditNavigate;
+            bcmbHidrosistem.iBindingControl.UpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+
+            
+            m_PopupParceli = new ParceliPopup();
+
+
+            m_PopupParceli.ParentControl = btxtParcelaBroj;
+            pfcParcelaBroj.PopupForm = m_PopupParceli;
+            // The parcel popup and the property-sheet popup both bind to m_ParceliBindingSource
+            // with the parcel column attributes, so the two searches run over the same parcel
+            // records.
+            m_PopupParceli.BindingSource = m_ParceliBindingSource;
+            m_PopupParceli.BindCollumnAttributeType = typeof(ParceliColumnAttribute);
+            m_PopupParceli.Accept += new PopupFormEventHandler(m_PopupParceli_Accept);
+
+            m_ZoniPopup = new ZoniPopup();
+            m_ZoniPopup.ParentControl = btxtZona;
+            pfcZona.PopupForm = m_ZoniPopup;
+            m_ZoniPopup.BindingSource = m_ZoniBindingSource;
+            m_ZoniPopup.BindCollumnAttributeType = typeof(ZoniColumnAttribute);
+            m_ZoniPopup.Accept += new PopupFormEventHandler(m_ZoniPopup_Accept);
+
+            m_PopupOpfat = new OpfatPopup();
+            m_PopupOpfat.ParentControl = btxtKlasaOpfat;
+            pfcOpfatUrbanizam.PopupForm = m_PopupOpfat;
+            m_PopupOpfat.BindingSource = m_OpfatBindingSource;
+            m_PopupOpfat.BindCollumnAttributeType = typeof(KlasiOpfatColumnAttribute);
+            m_PopupOpfat.Accept += new PopupFormEventHandler(m_PopupOpfat_Accept);
+
+            m_KatastarPopup = new KatastarPopup();
+            m_KatastarPopup.ParentControl = btxtKatKlasa;
+            pfcKlasaKatastarska.PopupForm = m_KatastarPopup;
+            m_KatastarPopup.BindingSource = m_KatastarBindingSource;
+            m_KatastarPopup.BindCollumnAttributeType = typeof(KlasiKatastarColumnAttribute);
+            m_KatastarPopup.Accept += new PopupFormEventHandler(m_KatastarPopup_Accept);
+
+            m_PatistaPopup = new PatistaPopup();
+            m_PatistaPopup.ParentControl = btxtKatPat;
+            pfcPatista.PopupForm = m_PatistaPopup;
+            m_PatistaPopup.BindingSource = m_PatistaBindingSource;
+            m_PatistaPopup.BindCollumnAttributeType = typeof(KlasiPatistaColumnAttribute);
+            m_PatistaPopup.Accept += new PopupFormEventHandler(m_PatistaPopup_Accept);
+
+            m_KatastarskaOpstinaPopup = new KatastarOpstinaPopup();
+            m_KatastarskaOpstinaPopup.ParentControl = btxtKatastarskaOpstina;
+            pfcKatastarskaOPSTINA.PopupForm = m_KatastarskaOpstinaPopup;
+            m_KatastarskaOpstinaPopup.BindingSource = m_KatastarskaOpstinaBindingSource;
+            m_KatastarskaOpstinaPopup.BindCollumnAttributeType = typeof(KatastarskaOpstinaColumnAttribute);
+            m_KatastarskaOpstinaPopup.Accept += new PopupFormEventHandler(m_KatastarskaOpstinaPopup_Accept);
+
+
+            m_ImotnListPopup = new ImotenListPopup();
+            m_ImotnListPopup.ParentControl = btxtImotenList;
+            pfcImotenList.PopupForm = m_ImotnListPopup;
+            m_ImotnListPopup.BindingSource = m_ParceliBindingSource;
+            m_ImotnListPopup.BindCollumnAttributeType = typeof(ParceliColumnAttribute);
+            m_ImotnListPopup.Accept +=new PopupFormEventHandler(m_ImotnListPopup_Accept);
+
+
+            m_NivoPlanirawePopup = new NivoPlanirawePopup();
+            m_NivoPlanirawePopup.ParentControl = btxtNivoPlanirawe;
+            pfcNivoPlanirawe.PopupForm = m_NivoPlanirawePopup;
+            m_NivoPlanirawePopup.BindingSource = m_NivoPlanirawe;
+            m_NivoPlanirawePopup.BindCollumnAttributeType = typeof(NivoUrbPlaniraweColumnAttribute);
+            m_NivoPlanirawePopup.Accept += new PopupFormEventHandler(m_NivoPlanirawePopup_Accept);
+         
+            // The sale checkbox binds to the owner source and navigator, even though
+            // DisableKompnents and EnableKomponents switch it together with the parcel's
+            // ownership-type radios.
+            bcbProdazba.iBindingControl.BindingSource = m_SopstveniciBindingSource;
+            bcbProdazba.iBindingControl.ValueMember = "Prodazba";
+            bcbProdazba.iBindingControl.EditNavigate = m_EditNavigateSopstvenici;
+
+
+
+            dgSopstvenici.BindCollumnAttributeType = typeof(SopstveniciColumnAttribute);
+            dgSopstvenici.DataSource = m_SopstveniciBindingSource;
+
+            m_EditNavigate.Deleting += new System.ComponentModel.CancelEventHandler(m_EditNavigate_Deleting);
+            m_EditNavigate.EndingEdit += new System.ComponentModel.CancelEventHandler(m_EditNavigate_EndingEdit);
+            m_EditNavigate.Editing += new EventHandler(m_EditNavigate_Editing);
+            m_EditNavigate.EditCancel += new EventHandler(m_EditNavigate_EditCancel);
+            m_EditNavigate.EndedEdit += new EventHandler(m_EditNavigate_EndedEdit);
+            m_ParceliBindingSource.CurrentChanged += new EventHandler(m_ParceliBindingSource_CurrentChanged);
+
+
+            m_EditNavigateSopstvenici.Editing += new EventHandler(m_EditNavigateSopstvenici_Editing);
+            m_EditNavigateSopstvenici.EndingEdit += new System.ComponentModel.CancelEventHandler(m_EditNavigateSopstvenici_EndingEdit);
+            m_EditNavigateSopstvenici.Deleted += new EventHandler(m_EditNavigateSopstvenici_Deleted);
+
+            // The second cancel runs after the handlers are attached, so EditCancel fires once
+            // with the whole screen wired up.
+            m_EditNavigate.CancelEdit(true);
+
+
+            dgParceli.DoubleClick += new EventHandler(dgParceli_DoubleClick);
+            dgParceli.KeyUp += new KeyEventHandler(dgParceli_KeyUp);
+            m_PareceliRule = new ParceliRules();
+            m_PareceliRule.BindingSource = m_ParceliBindingSource;
+            // Parcela is given a value here so it is never null before the first edit.
+            Parcela = new CParcela();
+            
+            cmdParceli.Focus();
+
+            // Text and key handlers on the property-sheet field are attached last, after the
+            // popups and bindings exist, so they never run against a half-built screen.
+            btxtImotenList.TextChanged += new EventHandler(btxtImotenList_TextChanged);
+            btxtImotenList.KeyDown += new KeyEventHandler(btxtImotenList_KeyDown);
+        }
+
+        /// <summary>
+        /// After an owner is deleted, the parcel's Sopstvenici collection is rebuilt from the owner
+        /// binding source, so the two lists hold the same entries in the same order.
+        /// </summary>
+        void m_EditNavigateSopstvenici_Deleted(object sender, EventArgs e)
+        {
+            // Current must not be null here, so this needs a selected parcel. Clearing the
+            // collection first keeps owners from being added twice when the list is copied back.
+            m_ParceliBindingSource.Current.Sopstvenici.Clear();
+            foreach (CSopstvenikParcela sop in m_SopstveniciBindingSource.List)
+            {
+                m_ParceliBindingSource.Current.Sopstvenici.Add(sop);
+            }
+        }
+
+
+
+
     }
 }
