@@ -6,7 +6,9 @@ cd "$(dirname "$0")"
 ./build.sh --install
 
 if [ -z "${DISPLAY:-}" ]; then
-    Xvfb :93 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    # -noreset: the server stays up between test runners instead of resetting when the last one
+    # disconnects (a runner that connects during a reset cannot open the display).
+    Xvfb :93 -screen 0 1280x1024x24 -noreset >/dev/null 2>&1 &
     XVFB=$!
     trap 'kill $XVFB 2>/dev/null || true' EXIT
     export DISPLAY=:93
